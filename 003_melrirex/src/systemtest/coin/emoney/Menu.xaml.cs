@@ -1,0 +1,44 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using Nucleus.Framework;
+
+using Nucleus.System;
+
+using melrirex.common;
+using melrirex.usercontrol;
+using melrirex.systemdaemon;
+using SXML;
+using libtea;
+using Nucleus.Dsploc.VtdgPos;
+
+namespace melrirex.systemtest.coin.emoney
+{
+    /// <summary>
+    /// Interaction logic for Menu.xaml
+    /// </summary>
+    public partial class Menu : Page
+    {
+        public Menu()
+        {
+            InitializeComponent();
+            // Focus is set on every load and the shared view model released on every unload.
+            this.Loaded += new RoutedEventHandler(PageLoaded);
+            this.Unloaded += new RoutedEventHandler(PageUnloaded);
+        }
+
+        private void PageLoaded(object sender, RoutedEventArgs e)
+        {
+            m_exit.Focused = true;
+        }
+
+        private void PageUnloaded(object sender, RoutedEventArgs e)
+        {
+            // DataContext must hold a SolririxViewModel when the page unloads, because the as cast
+            // gives null for anything else.
+            SolririxViewModel m_ViewModel = this.DataContext as SolririxViewModel;
+            m_ViewModel.release();
+        }
+
+    }
+}

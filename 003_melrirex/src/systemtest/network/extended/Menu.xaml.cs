@@ -1,0 +1,42 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using melrirex.common;
+
+namespace melrirex.systemtest.network.extended
+{
+    /// <summary>
+    /// menu.xaml の相互作用ロジック
+    /// </summary>
+    public partial class Menu : Page
+    {
+        /// <summary>
+        /// Each visit builds a new page, so focus and view-model release are hooked to load and
+        /// unload rather than done in the constructor.
+        /// </summary>
+        public Menu()
+        {
+            InitializeComponent();
+            this.Loaded += new RoutedEventHandler(PageLoaded);
+            this.Unloaded += new RoutedEventHandler(PageUnloaded);
+        }
+
+        /// <summary>
+        /// Every load puts focus on the exit button; no earlier position is restored on this
+        /// screen.
+        /// </summary>
+        private void PageLoaded(object sender, RoutedEventArgs e)
+        {
+            m_exit.Focused = true; 
+        }
+
+        /// <summary>
+        /// DataContext must be a SolririxViewModel, otherwise the cast gives null and release
+        /// throws.
+        /// </summary>
+        private void PageUnloaded(object sender, RoutedEventArgs e)
+        {
+            (this.DataContext as SolririxViewModel).release();
+        }
+    }
+}

@@ -1,0 +1,196 @@
+using System;
+namespace solririx.share
+{
+public class FactoryWrapper : IDisposable
+{
+internal static FactoryWrapper m_instance = null;
+internal ManagerWrapper m_manager;
+/// <summary>
+/// Creates one shared instance on first use and returns that same one afterwards.
+/// </summary>
+public static FactoryWrapper getInstance()
+{
+if (null == m_instance)
+{
+m_instance = new FactoryWrapper();
+}
+return m_instance;
+}
+public ManagerWrapper createManager()
+{
+if (null == m_manager)
+{
+m_manager = new ManagerWrapper();
+}
+return m_manager;
+}
+public unsafe DataAccessorWrapper createAccessor()
+{
+DataAccessorWrapper accessor = null;
+ManagerWrapper manager = m_manager;
+if (null != manager)
+{
+// The accessor gets the long stored at the address from getHandle, not that address itself.
+accessor = new DataAccessorWrapper(*(long*)manager.getHandle());
+}
+return accessor;
+}
+internal FactoryWrapper()
+{
+m_manager = null;
+}
+protected virtual void Dispose(bool disposing)
+{
+}
+public void Dispose()
+{
+Dispose(true);
+GC.SuppressFinalize(this);
+}
+}
+public class CreditChuteType : IDisposable
+{
+public CreditChuteType.TYPE m_type;
+public byte convert()
+{
+return convertTo(m_type);
+}
+public CreditChuteType(byte type)
+{
+m_type = convertFrom(type);
+}
+/// <summary>
+/// Both operands are dereferenced, so neither may be null.
+/// </summary>
+public static bool operator ==(CreditChuteType v1, CreditChuteType v2)
+{
+return v1.m_type == v2.m_type;
+}
+public static bool operator !=(CreditChuteType v1, CreditChuteType v2)
+{
+return v1.m_type != v2.m_type;
+}
+public CreditChuteType()
+{
+m_type = CreditChuteType.TYPE.COMMON;
+}
+private CreditChuteType.TYPE convertFrom(byte type)
+{
+CreditChuteType.TYPE result = CreditChuteType.TYPE.COMMON;
+// Only 1 maps to INDIVIDUAL. Every other byte becomes COMMON, so reading 5 and calling convert
+// gives back 0.
+if (type == 1)
+{
+result = CreditChuteType.TYPE.INDIVIDUAL;
+}
+return result;
+}
+private byte convertTo(CreditChuteType.TYPE type)
+{
+byte result = 0;
+if (type == CreditChuteType.TYPE.INDIVIDUAL)
+{
+result = 1;
+}
+return result;
+}
+private void releaseManaged()
+{
+}
+private void releaseUnmanaged()
+{
+}
+protected virtual void Dispose(bool disposing)
+{
+if (disposing)
+{
+releaseManaged();
+}
+else
+{
+releaseUnmanaged();
+}
+}
+public void Dispose()
+{
+Dispose(true);
+GC.SuppressFinalize(this);
+}
+public enum TYPE : byte   // 列挙　型
+{
+COMMON = 0,
+INDIVIDUAL = 1,
+}
+}
+public class CreditServiceType : IDisposable
+{
+public CreditServiceType.TYPE m_type;
+public byte convert()
+{
+return convertTo(m_type);
+}
+public CreditServiceType(byte type)
+{
+m_type = convertFrom(type);
+}
+public static bool operator ==(CreditServiceType v1, CreditServiceType v2)
+{
+return v1.m_type == v2.m_type;
+}
+public static bool operator !=(CreditServiceType v1, CreditServiceType v2)
+{
+return v1.m_type != v2.m_type;
+}
+public CreditServiceType()
+{
+m_type = CreditServiceType.TYPE.COMMON;
+}
+private CreditServiceType.TYPE convertFrom(byte type)
+{
+CreditServiceType.TYPE result = CreditServiceType.TYPE.COMMON;
+// Only 1 maps to INDIVIDUAL. Every other byte becomes COMMON, so the round trip is lossy for
+// values above 1.
+if (type == 1)
+{
+result = CreditServiceType.TYPE.INDIVIDUAL;
+}
+return result;
+}
+private byte convertTo(CreditServiceType.TYPE type)
+{
+byte result = 0;
+if (type == CreditServiceType.TYPE.INDIVIDUAL)
+{
+result = 1;
+}
+return result;
+}
+private void releaseManaged()
+{
+}
+private void releaseUnmanaged()
+{
+}
+protected virtual void Dispose(bool disposing)
+{
+if (disposing)
+{
+releaseManaged();
+}
+else
+{
+releaseUnmanaged();
+}
+}
+public void Dispose()
+{
+Dispose(true);
+GC.SuppressFinalize(this);
+}
+public enum TYPE : byte   // 列挙　型
+{
+COMMON = 0,
+INDIVIDUAL = 1,
+}
+}
+}

@@ -1,0 +1,137 @@
+using System;
+using solririx.wrp.cli.credit;
+
+namespace solririx.wrp
+{
+	public partial class ClientWrapper : IDisposable
+	{
+		/// <summary>
+		/// The native client handle, passed unchanged to every command.
+		/// </summary>
+		private unsafe Client* m_pClient;
+
+		/// <summary>
+		/// Releases the native client through _Dtor; Dispose then suppresses finalization.
+		/// </summary>
+		protected virtual void Dispose(bool disposing)
+		{
+			_Dtor();
+		}
+
+		public void Dispose()
+		{
+		    this.Dispose(true);
+		    GC.SuppressFinalize(this);
+		}
+
+		/// <summary>
+		/// Every command has one overload taking a timeout and one using a fixed default. Each
+		/// returns the native call's bool as is.
+		/// </summary>
+		public unsafe bool sendExitCommand(int timeout)
+		{
+			return Module1.BOOTSYS5_exitClient((Client*)m_pClient, timeout);
+		}
+		public unsafe bool sendExitCommand()
+		{
+			// Default timeouts differ per command: 6 here and for clock and network-test clear, 10
+			// for uninstall and formatting, 3 for credit setting, 150 for network-test start, and
+			// 5 for credit clear and touch panel.
+			return Module1.BOOTSYS5_exitClient((Client*)m_pClient, 6);
+		}
+
+		public unsafe bool sendClockSettingCommand(long time, int timeout)
+		{
+			return Module1.BOOTSYS5_clockSettingClient((Client*)m_pClient, time, timeout);
+		}
+		public unsafe bool sendClockSettingCommand(long time)
+		{
+			return Module1.BOOTSYS5_clockSettingClient((Client*)m_pClient, time, 6);
+		}
+
+		// Uninstallation 
+		public unsafe bool sendUninstallCommand(int timeout)
+		{
+			return Module1.BOOTSYS5_uninstallClient((Client*)m_pClient, timeout);
+		}
+		public unsafe bool sendUninstallCommand()
+		{
+			return Module1.BOOTSYS5_uninstallClient((Client*)m_pClient, 10);
+		}
+
+		public unsafe bool sendCreditSettingCommand(SettingParam config, int timeout)
+		{
+			return  Module1.BOOTSYS5_creditSettingClient((Client*)m_pClient, config.convert(), timeout);
+		}
+		public unsafe bool sendCreditSettingCommand(SettingParam config)
+		{
+			return  Module1.BOOTSYS5_creditSettingClient((Client*)m_pClient, config.convert(), 3);
+		}
+
+		public unsafe bool sendNetworkTestStartCommand(int timeout)
+		{
+			return Module1.BOOTSYS5_networkTestStartClient((Client*)m_pClient, timeout);
+		}
+		public unsafe bool sendNetworkTestStartCommand()
+		{
+			return Module1.BOOTSYS5_networkTestStartClient((Client*)m_pClient, 150);
+		}
+
+		public unsafe bool sendNetworkTestClearCommand(int timeout)
+		{
+			return Module1.BOOTSYS5_networkTestClearClient((Client*)m_pClient, timeout);
+		}
+		public unsafe bool sendNetworkTestClearCommand()
+		{
+			return Module1.BOOTSYS5_networkTestClearClient((Client*)m_pClient, 6);
+		}
+
+		// Main Storage formatting
+		public unsafe bool sendMainStorageFormatCommand(int timeout)
+		{
+			return Module1.BOOTSYS5_mainStorageFormatClient((Client*)m_pClient, timeout);
+		}
+		public unsafe bool sendMainStorageFormatCommand()
+		{
+			return Module1.BOOTSYS5_mainStorageFormatClient((Client*)m_pClient, 10);
+		}
+
+		// Sub Storage formatting
+		public unsafe bool sendSubStorageFormatCommand(int timeout)
+		{
+			return Module1.BOOTSYS5_subStorageFormatClient((Client*)m_pClient, timeout);
+		}
+		public unsafe bool sendSubStorageFormatCommand()
+		{
+			return Module1.BOOTSYS5_subStorageFormatClient((Client*)m_pClient, 10);
+		}
+
+		public unsafe bool sendCreditClearCommand(int timeout)
+		{
+			return Module1.BOOTSYS5_creditClearClient((Client*)m_pClient, timeout);
+		}
+		public unsafe bool sendCreditClearCommand()
+		{
+			return Module1.BOOTSYS5_creditClearClient((Client*)m_pClient, 5);
+		}
+
+		public unsafe bool sendSaveTouchPanelCalibrationCommand(int timeout)
+		{
+			return Module1.BOOTSYS5_saveTouchPanelCalibrationClient((Client*)m_pClient, timeout);
+		}
+		public unsafe bool sendSaveTouchPanelCalibrationCommand()
+		{
+			return Module1.BOOTSYS5_saveTouchPanelCalibrationClient((Client*)m_pClient, 5);
+		}
+
+		public unsafe bool sendClearTouchPanelCalibrationCommand(int timeout)
+		{
+			return Module1.BOOTSYS5_clearTouchPanelCalibrationClient((Client*)m_pClient, timeout);
+		}
+		public unsafe bool sendClearTouchPanelCalibrationCommand()
+		{
+			return Module1.BOOTSYS5_clearTouchPanelCalibrationClient((Client*)m_pClient, 5);
+		}
+
+	}
+}
