@@ -8,6 +8,7 @@ namespace sgxsystemservicing.Htoolbox.Controls
     using System.Windows.Media;
     using System.Windows.Media.Imaging;
     using System.Windows.Threading;
+    using global::Htoolbox;
 
     /// <summary>
     /// Holds the frames of one image file, decodes them on a worker thread, then cycles them on the
