@@ -16,6 +16,7 @@ using System.Windows.Forms;
 using nordaro.common;
 using nordaro.impl;
 using utilDownloadui;
+using Core = nordaro.impl.Core;
 
 namespace nordaro
 {

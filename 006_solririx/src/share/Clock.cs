@@ -63,6 +63,11 @@ namespace solririx.share {
              (v1.m_bConfigurable == v2.m_bConfigurable) == (0 != 0);
         }
 
+        ~Clock()
+        {
+            Dispose(false);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

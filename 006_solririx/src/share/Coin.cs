@@ -105,6 +105,11 @@ namespace solririx.share
             return (0 == 0);
         }
 
+        ~Coin()
+        {
+            Dispose(false);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

@@ -142,6 +142,11 @@ namespace solririx.share
             return (0 == 0);
         }
 
+        ~CreditConfig()
+        {
+            Dispose(false);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

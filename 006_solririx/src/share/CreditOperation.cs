@@ -14,6 +14,7 @@ namespace solririx.share
         {
             COIN,   ///< コイン
             FREEPLAY,   ///< フリープレイ
+            FREE_PLAY = FREEPLAY, INSERT_COIN = COIN,
         };
 
         /// <summary>

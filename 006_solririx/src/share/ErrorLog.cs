@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.ExceptionServices;
 
-using DATA;
+using static DATA;
 
 namespace solririx.share {
 	/// <summary>
@@ -17,6 +17,11 @@ namespace solririx.share {
 			m_second = 0;
 			m_pRefData = (SYSTEM_INFO.ERROR_LOG.LOG.TIME_STAMP*)NativeHeap.new_(8uL);
 		}
+
+        ~TimeStamp()
+        {
+            Dispose(false);
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)
@@ -72,6 +77,11 @@ namespace solririx.share {
 				num += 1u;
 			} while (num < 4u);
 		}
+
+        ~Log()
+        {
+            Dispose(false);
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)
@@ -140,6 +150,11 @@ namespace solririx.share {
 				num += 1u;
 			} while (num < 15u);
 		}
+
+        ~ErrorLog()
+        {
+            Dispose(false);
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)

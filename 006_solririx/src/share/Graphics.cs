@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.ExceptionServices;
 
-using DATA;
+using static DATA;
 
 namespace solririx.share {
 	/// <summary>
@@ -15,6 +15,11 @@ namespace solririx.share {
 			m_bAcquired = false;
 			m_pRefData = (SYSTEM_INFO.GRAPHICS*)NativeHeap.new_(48uL);
 		}
+
+        ~Graphics()
+        {
+            Dispose(false);
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)

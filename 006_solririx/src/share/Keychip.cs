@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.ExceptionServices;
 
-using DATA;
+using static DATA;
 
 namespace solririx.share {
 	/// <summary>
@@ -25,6 +25,11 @@ namespace solririx.share {
 				num += 1u;
 			} while (num < 4u);
 		}
+
+        ~Keychip()
+        {
+            Dispose(false);
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)

@@ -20,6 +20,7 @@ namespace solririx.share
             EXP,        ///< 米語
             CHN,        ///< 中国語
             UNKNOWN,    ///< 未知
+            ENGLISH = EXP, JAPANESE = JPN, CHINESE = CHN, SIMPLIFIED_CHINESE = CHN,
         };
 
         /// <summary>

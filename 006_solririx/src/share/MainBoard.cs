@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.ExceptionServices;
 
-using DATA;
+using static DATA;
 
 namespace solririx.share {
 	/// <summary>
@@ -16,6 +16,11 @@ namespace solririx.share {
 			m_bAcquired = false;
 			m_pRefData = (SYSTEM_INFO.MAIN_BOARD*)NativeHeap.new_(144uL);
 		}
+
+        ~MainBoard()
+        {
+            Dispose(false);
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)

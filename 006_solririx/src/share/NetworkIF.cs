@@ -74,6 +74,11 @@ namespace solririx.share {
              !(v1 == v2);
         }
 
+        ~NetworkIF()
+        {
+            Dispose(false);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

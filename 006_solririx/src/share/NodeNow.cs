@@ -141,6 +141,11 @@ namespace solririx.share
             return (0 == 0);
         }
 
+        ~NodeNow()
+        {
+            Dispose(false);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

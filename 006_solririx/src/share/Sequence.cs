@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.ExceptionServices;
 
-using DATA;
+using static DATA;
 
 namespace solririx.share {
 	/// <summary>
@@ -21,6 +21,11 @@ namespace solririx.share {
 			m_bAcquiredLanguageSetting = false;
 			m_pRefData = (SEQUENCE*)NativeHeap.new_(560uL);
 		}
+
+        ~Sequence()
+        {
+            Dispose(false);
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)

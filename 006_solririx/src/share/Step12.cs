@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.ExceptionServices;
 
-using DATA;
+using static DATA;
 
 namespace solririx.share {
 	/// <summary>
@@ -15,6 +15,11 @@ namespace solririx.share {
 			m_progress = 0;
 			m_pRefData = (SEQUENCE.STEP12*)NativeHeap.new_(16uL);
 		}
+
+        ~Step12()
+        {
+            Dispose(false);
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.ExceptionServices;
 
-using DATA;
+using static DATA;
 
 namespace solririx.share {
 	public unsafe class Step13 : IDisposable {
@@ -18,6 +18,11 @@ namespace solririx.share {
 			m_discNumber = 0;
 			m_pRefData = (SEQUENCE.STEP13*)NativeHeap.new_(8uL);
 		}
+
+        ~Step13()
+        {
+            Dispose(false);
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)

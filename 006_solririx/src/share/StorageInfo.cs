@@ -126,6 +126,11 @@ namespace solririx.share {
             return (0 == 0);
         }
 
+        ~StorageInfo()
+        {
+            Dispose(false);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

@@ -18,6 +18,7 @@ namespace solririx.share
             NOT_ACQUIRED = 0,   ///< 未取得
             ACQUIRED,           ///< 取得済み
             UNINSTALLING,       ///< アンインストール中
+            NONE = NOT_ACQUIRED, COMPLETE = ACQUIRED, FAILED = UNINSTALLING,
         };
 
         /// <summary>

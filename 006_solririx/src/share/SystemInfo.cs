@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.ExceptionServices;
 
-using DATA;
+using static DATA;
 
 namespace solririx.share {
 	/// <summary>
@@ -10,6 +10,11 @@ namespace solririx.share {
 	/// </summary>
 	public unsafe class SystemInfo : IDisposable {
 		public unsafe SystemInfo() {
+		}
+
+		~SystemInfo()
+		{
+			Dispose(false);
 		}
 
 		[HandleProcessCorruptedStateExceptions]

@@ -10,21 +10,24 @@ namespace solririx.share
 		{
 			NOT_SET,
 			COMMON,
-			INDIVIDUAL
+			INDIVIDUAL,
+			NONE = NOT_SET, INVALID = NOT_SET, EQUAL = COMMON
 		}
 
 		public enum SERVICE_TYPE : byte
 		{
 			NOT_SET,
 			COMMON,
-			INDIVIDUAL
+			INDIVIDUAL,
+			NONE = NOT_SET, INVALID = NOT_SET, EQUAL = COMMON
 		}
 
 		public enum COIN_AMOUNT_TYPE : byte
 		{
 			NOT_SET,
 			YEN100,
-			YEN120
+			YEN120,
+			NONE = NOT_SET, INVALID = NOT_SET, AMOUNT_120 = YEN120
 		}
 
 		public bool m_bAcquired;
@@ -219,6 +222,11 @@ namespace solririx.share
 		/// Both branches reach precept___dtor_reserve, so the native block is freed whether or not
 		/// disposing is true.
 		/// </summary>
+		~CoinAssignmentsRangeRestriction()
+		{
+			Dispose(false);
+		}
+
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
@@ -306,6 +314,11 @@ namespace solririx.share
 			return true;
 		}
 
+		~TouchPanel()
+		{
+			Dispose(false);
+		}
+
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
@@ -373,6 +386,11 @@ namespace solririx.share
 			return !(v1 == v2);
 		}
 
+		~Display()
+		{
+			Dispose(false);
+		}
+
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
@@ -429,6 +447,11 @@ namespace solririx.share
 		public static bool operator !=(InputConfiguration v1, InputConfiguration v2)
 		{
 			return !(v1 == v2);
+		}
+
+		~InputConfiguration()
+		{
+			Dispose(false);
 		}
 
 		[HandleProcessCorruptedStateExceptions]
@@ -497,6 +520,11 @@ namespace solririx.share
 		public static bool operator !=(InputSetting v1, InputSetting v2)
 		{
 			return !(v1 == v2);
+		}
+
+		~InputSetting()
+		{
+			Dispose(false);
 		}
 
 		[HandleProcessCorruptedStateExceptions]
@@ -591,6 +619,11 @@ namespace solririx.share
 				}
 			}
 			return true;
+		}
+
+		~InputAssign()
+		{
+			Dispose(false);
 		}
 
 		[HandleProcessCorruptedStateExceptions]
@@ -695,6 +728,11 @@ namespace solririx.share
 			return !(v1 == v2);
 		}
 
+		~DataWrapper()
+		{
+			Dispose(false);
+		}
+
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
@@ -725,6 +763,11 @@ namespace solririx.share
 			precept___dtor_reserve();
 		}
 
+		~DataAccessorWrapper()
+		{
+			Dispose(false);
+		}
+
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
@@ -747,6 +790,12 @@ namespace solririx.share
 	public class ManagerWrapper : IDisposable
 	{
 		private unsafe Manager* m_pManager;
+
+		internal unsafe ManagerWrapper()
+		{
+			m_pManager = (Manager*)Wrapper.@new((ulong)sizeof(Manager));
+			*m_pManager = default(Manager);
+		}
 
 		private void precept___dtor()
 		{
@@ -792,6 +841,11 @@ namespace solririx.share
 		public unsafe void** getHandle()
 		{
 			return (void**)m_pManager;
+		}
+
+		~ManagerWrapper()
+		{
+			Dispose(false);
 		}
 
 		[HandleProcessCorruptedStateExceptions]

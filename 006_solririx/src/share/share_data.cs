@@ -120,6 +120,8 @@ public enum TYPE : byte   // 列挙　型
 {
 COMMON = 0,
 INDIVIDUAL = 1,
+EQUAL = COMMON, SAME = COMMON,
+DIFFERENT = INDIVIDUAL, SEPARATE = INDIVIDUAL,
 }
 }
 public class CreditServiceType : IDisposable
@@ -191,6 +193,8 @@ public enum TYPE : byte   // 列挙　型
 {
 COMMON = 0,
 INDIVIDUAL = 1,
+EQUAL = COMMON, SAME = COMMON,
+DIFFERENT = INDIVIDUAL, SEPARATE = INDIVIDUAL,
 }
 }
 }

@@ -239,7 +239,7 @@ namespace util.io
             {
                 // Only the low four bits are used, so the board id stays within the 16-slot
                 // tables.
-                uint boardId = ( m_current.m_nodeInfo[ node ].m_config & 0x0f );
+                uint boardId = (uint)( m_current.m_nodeInfo[ node ].m_config & 0x0f );
                 // (s ^ inv) & (s | inv) works out to s ^ inv, which flips the inverted bits so
                 // that a pressed switch always reads 1. Example: s = 0x00 with inv = 0x20 gives
                 // 0x20, meaning UP reads as pressed.

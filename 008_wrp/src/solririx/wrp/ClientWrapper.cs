@@ -10,6 +10,17 @@ namespace solririx.wrp
 		/// </summary>
 		private unsafe Client* m_pClient;
 
+		public unsafe ClientWrapper()
+		{
+			m_pClient = (Client*)Module1.@new((ulong)sizeof(Client));
+		}
+
+		private unsafe void _Dtor()
+		{
+			Module1.delete(m_pClient);
+			m_pClient = null;
+		}
+
 		/// <summary>
 		/// Releases the native client through _Dtor; Dispose then suppresses finalization.
 		/// </summary>
@@ -36,7 +47,7 @@ namespace solririx.wrp
 		{
 			// Default timeouts differ per command: 6 here and for clock and network-test clear, 10
 			// for uninstall and formatting, 3 for credit setting, 150 for network-test start, and
-			// 5 for credit clear and touch panel.
+			// 5 for credit clear and touch panel, 6 for network and DIP switch setting.
 			return Module1.BOOTSYS5_exitClient((Client*)m_pClient, 6);
 		}
 
@@ -131,6 +142,24 @@ namespace solririx.wrp
 		public unsafe bool sendClearTouchPanelCalibrationCommand()
 		{
 			return Module1.BOOTSYS5_clearTouchPanelCalibrationClient((Client*)m_pClient, 5);
+		}
+
+		public unsafe bool sendChangeNetworkSetting(cli.network.SettingParam param, int timeout)
+		{
+			return Module1.BOOTSYS5_networkSettingClient((Client*)m_pClient, param.ipAddress, param.subnetMask, param.gateway, param.primaryDns, param.secondaryDns, param.bMainEth, param.bDhcpEnable, timeout);
+		}
+		public unsafe bool sendChangeNetworkSetting(cli.network.SettingParam param)
+		{
+			return Module1.BOOTSYS5_networkSettingClient((Client*)m_pClient, param.ipAddress, param.subnetMask, param.gateway, param.primaryDns, param.secondaryDns, param.bMainEth, param.bDhcpEnable, 6);
+		}
+
+		public unsafe bool sendDipswSettingCommand(cli.dipsw.SettingParam param, int timeout)
+		{
+			return Module1.BOOTSYS5_dipswSettingClient((Client*)m_pClient, param.value, timeout);
+		}
+		public unsafe bool sendDipswSettingCommand(cli.dipsw.SettingParam param)
+		{
+			return Module1.BOOTSYS5_dipswSettingClient((Client*)m_pClient, param.value, 6);
 		}
 
 	}

@@ -8,6 +8,8 @@ namespace solririx.wrp.cli.credit
         {
             COMMON = 0x00,
             INDIVIDUAL,
+            EQUAL = COMMON, SAME = COMMON,
+            DIFFERENT = INDIVIDUAL, SEPARATE = INDIVIDUAL,
         };
 
         public CreditChuteType.TYPE m_type;

@@ -12,6 +12,7 @@ namespace solririx.wrp.cli.credit
         {
             COIN = 0,
             FREEPLAY,
+            FREE_PLAY = FREEPLAY, INSERT_COIN = COIN,
         };
 
         public OPERATION m_operation;

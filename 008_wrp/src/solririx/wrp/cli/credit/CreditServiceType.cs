@@ -12,6 +12,8 @@ namespace solririx.wrp.cli.credit
         {
             COMMON = 0,
             INDIVIDUAL,
+            EQUAL = COMMON, SAME = COMMON,
+            DIFFERENT = INDIVIDUAL, SEPARATE = INDIVIDUAL,
         };
 
         public TYPE m_type;

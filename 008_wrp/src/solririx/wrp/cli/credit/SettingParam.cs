@@ -49,6 +49,28 @@ namespace solririx.wrp.cli.credit
             m_pRefData = null;
         }
 
+        /// <summary>
+        /// Fills the native buffer from the fields and returns it; it stays valid until Dispose.
+        /// </summary>
+        unsafe public AM_CREDIT_CONFIG* convert()
+        {
+            m_pRefData->chuteType   = m_chuteType.convert();
+            m_pRefData->serviceType = m_serviceType.convert();
+            m_pRefData->operation   = m_operation.convert();
+            for (int i = 0; i < 2; i++)
+            {
+                m_pRefData->coinRate[i] = m_coinRate[i];
+            }
+            m_pRefData->bonusAdder  = m_bonusAdder;
+            m_pRefData->creditRate  = m_creditRate;
+            for (int i = 0; i < COST_SIZE; i++)
+            {
+                m_pRefData->cost[i] = m_cost[i];
+            }
+            m_pRefData->coinAmount  = m_coinAmount;
+            return m_pRefData;
+        }
+
         public CreditChuteType  m_chuteType;
         public CreditServiceType m_serviceType;
 

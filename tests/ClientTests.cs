@@ -1,0 +1,167 @@
+using System.Collections.Concurrent;
+using solririx.share;
+using Xunit;
+using Credit = solririx.wrp.cli.credit;
+
+/// <summary>
+/// util.wrp.Client's commands carried out by the SystemDaemon stand-in, seen through
+/// util.share.Manager.
+/// </summary>
+[Collection("daemon")]
+public class ClientTests
+{
+    private static readonly util.wrp.Client Client = util.wrp.Client.getInstance();
+
+    [Fact]
+    public void CreditSettingReachesCoinConfig()
+    {
+        var manager = Daemon.Start();
+        var param = new Credit.SettingParam();
+        param.m_chuteType.m_type = Credit.CreditChuteType.TYPE.DIFFERENT;
+        param.m_serviceType.m_type = Credit.CreditServiceType.TYPE.SEPARATE;
+        param.m_operation.m_operation = Credit.CreditOperation.OPERATION.FREE_PLAY;
+        param.m_coinRate = new byte[] { 2, 3 };
+        param.m_bonusAdder = 4;
+        param.m_creditRate = 5;
+        param.m_cost = new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 };
+        param.m_coinAmount = 500;
+
+        Assert.True(Client.sendCreditSettingCommand(param));
+
+        Assert.True(Daemon.WaitFor(() => manager.CoinData.m_config.m_coinAmount == 500));
+        var config = manager.CoinData.m_config;
+        Assert.Equal((CreditChuteType.TYPE.INDIVIDUAL, CreditServiceType.TYPE.INDIVIDUAL, CreditOperation.OPERATION.FREEPLAY),
+            (config.m_chuteType.m_type, config.m_serviceType.m_type, config.m_operation.m_operation));
+        Assert.Equal(new byte[] { 2, 3, 4, 5 }, config.m_coinRate.Append(config.m_bonusAdder).Append(config.m_creditRate));
+        Assert.Equal(param.m_cost, config.m_cost);
+    }
+
+    [Fact]
+    public void CreditClearLeavesNoCreditAndJoinsHistory()
+    {
+        var manager = Daemon.Start();
+        var newest = manager.CreditClesrData.m_timeStamp[0];
+
+        Assert.True(Client.sendCreditClearCommand(5));
+
+        Assert.True(Daemon.WaitFor(() => manager.CreditClesrData.m_timeStamp[1] == newest));
+        Assert.False(manager.CreditClesrData.m_bCreditRemaining);
+        Assert.Equal(DateTime.Now.Year, manager.CreditClesrData.m_timeStamp[0].m_year);
+    }
+
+    [Fact]
+    public void DipswSettingReachesSystemConfiguration()
+    {
+        var manager = Daemon.Start();
+
+        Assert.True(Client.sendChangeDipswSetting(new solririx.wrp.cli.dipsw.SettingParam { value = 5 }));
+
+        Assert.True(Daemon.WaitFor(() => manager.SystemConfigurationData.m_value == 5));
+    }
+
+    [Fact]
+    public void NetworkSettingReachesTheInterface()
+    {
+        var manager = Daemon.Start();
+        var param = new solririx.wrp.cli.network.SettingParam
+        {
+            ipAddress = 0x0A000005, subnetMask = 0xFF000000, gateway = 0x0A000001, primaryDns = 0x0A000002,
+            secondaryDns = 0x0A000003, bMainEth = false, bDhcpEnable = true,
+        };
+
+        Assert.True(Client.sendChangeNetworkSetting(param));
+
+        Assert.True(Daemon.WaitFor(() => manager.NetworkData.m_extended.m_flag != 0));
+        var set = manager.NetworkData.m_extendedStatic;
+        Assert.Equal(new uint[] { 0x0A000005, 0xFF000000, 0x0A000001, 0x0A000002, 0x0A000003 },
+            new[] { set.m_ipAddress, set.m_subnetMask, set.m_gateway, set.m_primaryDns, set.m_secondaryDns });
+        Assert.NotEqual(0x0A000005u, manager.NetworkData.m_mainStatic.m_ipAddress);
+    }
+
+    [Fact]
+    public void NetworkTestChecksEachItemAndClears()
+    {
+        var manager = Daemon.Start();
+        var seen = new ConcurrentQueue<NetworkTestProgress.PROGRESS>();
+        util.share.Manager.NetworkChanged onChange = network => seen.Enqueue(network.m_test.m_linkUp.m_progress);
+        manager.isNetworkChanged += onChange;
+        NetworkTestProgress.PROGRESS[] progress() =>
+            new[] { manager.NetworkData.m_test.m_linkUp, manager.NetworkData.m_test.m_loopBack, manager.NetworkData.m_test.m_dhcp, manager.NetworkData.m_test.m_gateway }
+            .Select(p => p.m_progress).ToArray();
+        try
+        {
+            Assert.True(Client.sendNetworkTestStartCommand());
+            Assert.True(Daemon.WaitFor(() => progress()[3] == NetworkTestProgress.PROGRESS.CHECKED_BAD));
+            Assert.Contains(NetworkTestProgress.PROGRESS.CHECKING, seen);
+            Assert.Equal(new[] { NetworkTestProgress.PROGRESS.CHECKED_GOOD, NetworkTestProgress.PROGRESS.CHECKED_GOOD, NetworkTestProgress.PROGRESS.CHECKED_GOOD },
+                progress().Take(3));
+
+            Assert.True(Client.sendNetworkTestClearCommand());
+            Assert.True(Daemon.WaitFor(() => progress().All(p => p == NetworkTestProgress.PROGRESS.NOT_CHECKED)));
+        }
+        finally
+        {
+            manager.isNetworkChanged -= onChange;
+        }
+    }
+
+    [Fact]
+    public void UninstallRemovesTheAppImages()
+    {
+        var manager = Daemon.Start();
+        var seen = new ConcurrentQueue<StorageInfoStatus.STATUS>();
+        util.share.Manager.StorageInfoChanged onChange = info => seen.Enqueue(info.m_storageInfoStatus.m_status);
+        manager.isStorageInfoChanged += onChange;
+        try
+        {
+            Assert.True(Client.sendUninstallCommand());
+
+            Assert.True(Daemon.WaitFor(() => manager.StorageInfoData.m_appImageCount == 0));
+            Assert.Equal(StorageInfoStatus.STATUS.COMPLETE, manager.StorageInfoData.m_storageInfoStatus.m_status);
+            Assert.Contains(StorageInfoStatus.STATUS.UNINSTALLING, seen);
+            Assert.All(manager.StorageInfoData.m_wszFile, file => Assert.Equal("", file));
+        }
+        finally
+        {
+            manager.isStorageInfoChanged -= onChange;
+        }
+    }
+
+    [Fact]
+    public void TouchPanelCalibrationIsSavedAndCleared()
+    {
+        var manager = Daemon.Start();
+
+        Assert.True(Client.sendSaveTouchPanelCalibrationCommand(5));
+        Assert.True(Daemon.WaitFor(() => manager.TouchPanelData.m_bIsSaveFile));
+
+        Assert.True(Client.sendClearTouchPanelCalibrationCommand(5));
+        Assert.True(Daemon.WaitFor(() => !manager.TouchPanelData.m_bIsSaveFile));
+    }
+
+    [Fact]
+    public void ExitEndsTheDaemon()
+    {
+        Daemon.Start();
+
+        Assert.True(Client.sendExitCommand());
+
+        Assert.True(Daemon.Process.WaitForExit(5000));
+    }
+
+    [Fact]
+    public void CommandWithoutDaemonFails()
+    {
+        Daemon.Start();
+        string channel = Environment.GetEnvironmentVariable("CABINET_CHANNEL");
+        Environment.SetEnvironmentVariable("CABINET_CHANNEL", channel + "-nobody");
+        try
+        {
+            Assert.False(Client.sendSubStorageFormatCommand(1));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("CABINET_CHANNEL", channel);
+        }
+    }
+}

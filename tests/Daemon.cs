@@ -1,0 +1,73 @@
+using System.Diagnostics;
+using Xunit;
+
+/// <summary>
+/// Runs the SystemDaemon stand-in (built beside the tests) on a channel of this test run, so that
+/// parallel runs don't meet. The tests that use it share one collection: util's managers are
+/// process-wide singletons, and the daemon serves one cabinet.
+/// </summary>
+public static class Daemon
+{
+    static Daemon()
+    {
+        Environment.SetEnvironmentVariable("CABINET_CHANNEL", "cabinet-test-" + Environment.ProcessId);
+        AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+        {
+            if (Process != null && !Process.HasExited) Process.Kill();
+            File.Delete(Path.Combine(Path.GetTempPath(), "cabinet-test-" + Environment.ProcessId + ".data"));
+        };
+    }
+
+    public static Process Process { get; private set; }
+
+    /// <summary>
+    /// Starts the daemon unless it runs, waits until it has walked its boot steps and until
+    /// util.share.Manager sees its data.
+    /// </summary>
+    public static util.share.Manager Start()
+    {
+        if (Process == null || Process.HasExited)
+        {
+            var info = new ProcessStartInfo("dotnet", "SystemDaemon.dll")
+            {
+                WorkingDirectory = AppContext.BaseDirectory,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            var booted = new ManualResetEventSlim();
+            Process = Process.Start(info);
+            Process.OutputDataReceived += (s, e) => { if (e.Data == "boot done") booted.Set(); };
+            Process.BeginOutputReadLine();
+            Assert.True(booted.Wait(20000));
+        }
+        var manager = util.share.Manager.getInstance();
+        // Polls less often than the App's 16 ms, so that ticks don't overlap on a busy machine
+        // (overlapping ticks may report one press twice).
+        manager.Interval = 50;
+        Assert.True(WaitFor(() => manager.DisplayData.m_bAcquired && manager.InputAssignData.m_bAcquired));
+        return manager;
+    }
+
+    /// <summary>Types a key in the daemon's console.</summary>
+    public static void Press(char key)
+    {
+        Process.StandardInput.Write(key);
+        Process.StandardInput.Flush();
+    }
+
+    public static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
+    {
+        var watch = Stopwatch.StartNew();
+        while (!condition())
+        {
+            if (watch.ElapsedMilliseconds > milliseconds) return false;
+            Thread.Sleep(10);
+        }
+        return true;
+    }
+}
+
+[CollectionDefinition("daemon", DisableParallelization = true)]
+public class DaemonCollection
+{
+}
