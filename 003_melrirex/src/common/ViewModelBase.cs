@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.ComponentModel;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace melrirex.common
 {
@@ -63,8 +64,8 @@ namespace melrirex.common
         /// <typeparam name="T">type</typeparam>
         /// <param name="src">input value</param>
         /// <param name="dst">output value</param>
-        /// <param name="name"> name of property </param>
-        protected void setValue<T>(T src, ref T dst, string name)
+        /// <param name="name"> name of property (the calling property when omitted) </param>
+        protected void setValue<T>(T src, ref T dst, [CallerMemberName] string name = "")
         {
             // For reference types src must not be null, since Equals is called on it. Equal values
             // raise no notification.

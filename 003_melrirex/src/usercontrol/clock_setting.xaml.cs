@@ -176,8 +176,10 @@ namespace melrirex.usercontrol
         //==========================================================
         private void enter(object sender, KeyEventArgs e)
         {
-            // Only Return enters edit mode; other keys pass through to normal focus handling.
-            if (e.Key == Key.Return)
+            // Only Return enters edit mode; other keys pass through to normal focus handling. The
+            // key tunnels through this outer button first, so while editing it is left to the
+            // inner fields, OK and Cancel.
+            if (e.Key == Key.Return && !m_bActive)
             {
                 active();
                 e.Handled = true;

@@ -63,7 +63,7 @@ namespace melrirex.systemtest.coin {
             get {return this.m_coinChuteTypeState;}
             protected set
             {
-                this.setValue(value,out this.m_coinChuteTypeState,"CoinChuteTypeState");
+                this.setValue(value,ref this.m_coinChuteTypeState,"CoinChuteTypeState");
             }
         }
 
@@ -72,7 +72,7 @@ namespace melrirex.systemtest.coin {
             get { return this.m_serviceTypeState; }
             protected set
             {
-                this.setValue(value, out this.m_serviceTypeState, "ServiceTypeState");
+                this.setValue(value, ref this.m_serviceTypeState, "ServiceTypeState");
             }
         }
 
@@ -81,7 +81,7 @@ namespace melrirex.systemtest.coin {
             get { return this.m_coinRate1State; }
             protected set
             {
-                this.setValue(value, out this.m_coinRate1State, "CoinRate1State");
+                this.setValue(value, ref this.m_coinRate1State, "CoinRate1State");
             }
         }
 
@@ -90,7 +90,7 @@ namespace melrirex.systemtest.coin {
             get { return this.m_coinRate2State; }
             protected set
             {
-                this.setValue(value, out this.m_coinRate2State, "CoinRate2State");
+                this.setValue(value, ref this.m_coinRate2State, "CoinRate2State");
             }
         }
 
@@ -99,39 +99,39 @@ namespace melrirex.systemtest.coin {
             get { return m_costState; }
             protected set
             {
-                this.setValue(value, out this.m_costState, "CostState");
+                this.setValue(value, ref this.m_costState, "CostState");
             }
         }
 
         public double CoinChuteTypeOpacity
         {
             get { return m_coinChuteTypeOpacity; }
-            protected set { this.setValue(value,out this.m_coinChuteTypeOpacity,"CoinChuteTypeOpacity"); }
+            protected set { this.setValue(value,ref this.m_coinChuteTypeOpacity,"CoinChuteTypeOpacity"); }
         }
 
         public double ServiceTypeOpacity
         {
             get { return m_serviceTypeOpacity; }
-            protected set { this.setValue(value,out this.m_serviceTypeOpacity,"ServiceTypeOpacity"); }
+            protected set { this.setValue(value,ref this.m_serviceTypeOpacity,"ServiceTypeOpacity"); }
         }
 
         public double CoinRate1Opacity
         {
             get { return m_coinRate1Opacity; }
-            protected set { this.setValue(value,out this.m_coinRate1Opacity, "CoinRate1Opacity"); }
+            protected set { this.setValue(value,ref this.m_coinRate1Opacity, "CoinRate1Opacity"); }
         }
 
         public double CoinRate2Opacity
         {
             get { return m_coinRate2Opacity; }
-            protected set { this.setValue(value,out this.m_coinRate2Opacity,"CoinRate2Opacity"); }
+            protected set { this.setValue(value,ref this.m_coinRate2Opacity,"CoinRate2Opacity"); }
         }
 
         public string CoinRate1Value
         {
             get { return this.m_coinRate1Value; }
             protected set {
-                this.setValue(value, out this.m_coinRate1Value, "CoinRate1Value");
+                this.setValue(value, ref this.m_coinRate1Value, "CoinRate1Value");
             }
         }
 
@@ -139,7 +139,7 @@ namespace melrirex.systemtest.coin {
         {
             get { return this.m_coinChuteTypeValue; }
             protected set {
-                this.setValue(value, out this.m_coinChuteTypeValue, "CoinChuteTypeValue");
+                this.setValue(value, ref this.m_coinChuteTypeValue, "CoinChuteTypeValue");
             }
         }
 
@@ -147,7 +147,7 @@ namespace melrirex.systemtest.coin {
         {
             get { return this.m_serviceTypeValue; }
             protected set {
-                this.setValue(value, out this.m_serviceTypeValue, "ServiceTypeValue");
+                this.setValue(value, ref this.m_serviceTypeValue, "ServiceTypeValue");
             }
         }
 
@@ -155,45 +155,45 @@ namespace melrirex.systemtest.coin {
         {
             get { return this.m_coinRate2Value; }
             protected set {
-                this.setValue(value, out this.m_coinRate2Value, "CoinRate2Value");
+                this.setValue(value, ref this.m_coinRate2Value, "CoinRate2Value");
             }
         }
 
         public string CommentaryMessage {
             get { return this.m_commentaryMessage; }
             private set {
-                this.setValue(value, out this.m_commentaryMessage, "CommentaryMessage");
+                this.setValue(value, ref this.m_commentaryMessage, "CommentaryMessage");
             }
         }
 
         public bool CoinChuteTypeChangeCommandDone
 		{
             get {return this.getCommandDone(ref this.m_bCoinChuteTypeChangeCommandDone);}
-            set {this.setValue(value,out this.m_bCoinChuteTypeChangeCommandDone, "CoinChuteTypeChangeCommandDone");}
+            set {this.setValue(value,ref this.m_bCoinChuteTypeChangeCommandDone, "CoinChuteTypeChangeCommandDone");}
 		}
 
         public bool ServiceTypeChangeCommandDone
 		{
             get { return this.getCommandDone(ref this.m_bServiceTypeChangeCommandDone); }
-            set { this.setValue(value, out this.m_bServiceTypeChangeCommandDone, "ServiceTypeChangeCommandDone"); }
+            set { this.setValue(value, ref this.m_bServiceTypeChangeCommandDone, "ServiceTypeChangeCommandDone"); }
 		}
 
         public bool CoinRate1ChangeCommandDone
 		{
             get {return this.getCommandDone(ref this.m_bCoinRate1ChangeCommandDone);}
-            set {this.setValue(value,out this.m_bCoinRate1ChangeCommandDone,"CoinRate1ChangeCommandDone");}
+            set {this.setValue(value,ref this.m_bCoinRate1ChangeCommandDone,"CoinRate1ChangeCommandDone");}
             }
 
         public bool CoinRate2ChangeCommandDone
         {
             get { return this.getCommandDone(ref this.m_bCoinRate2ChangeCommandDone); }
-            set { this.setValue(value, out this.m_bCoinRate2ChangeCommandDone, "CoinRate2ChangeCommandDone"); }
+            set { this.setValue(value, ref this.m_bCoinRate2ChangeCommandDone, "CoinRate2ChangeCommandDone"); }
         }
 
         public bool SettingChangeCommandDone
         {
             get { return this.getCommandDone(ref this.m_bSettingChangeCommandDone); }
-            set { this.setValue(value, out this.m_bSettingChangeCommandDone, "SettingChangeCommandDone"); }
+            set { this.setValue(value, ref this.m_bSettingChangeCommandDone, "SettingChangeCommandDone"); }
         }
 		#endregion
 

@@ -62,7 +62,7 @@ namespace melrirex.systemtest.license
             }
             private set
             {
-                setValue( value, ref m_licenseTerms, "licenseTerms" );
+                setValue( value, ref m_licenseTerms, "LicenseTerms" );
             }
         }
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 
-using melrirex.util;
 using melrirex.common;
 using melrirex.usercontrol;
 

@@ -1,6 +1,5 @@
 using System.Windows.Input;
 using melrirex.common;
-using melrirex.common.management;
 using melrirex.usercontrol;
 
 namespace melrirex.systemtest.coin.cost

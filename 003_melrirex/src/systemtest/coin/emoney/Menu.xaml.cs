@@ -1,16 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using Nucleus.Framework;
 
-using Nucleus.System;
 
 using melrirex.common;
 using melrirex.usercontrol;
-using melrirex.systemdaemon;
-using SXML;
-using libtea;
-using Nucleus.Dsploc.VtdgPos;
 
 namespace melrirex.systemtest.coin.emoney
 {

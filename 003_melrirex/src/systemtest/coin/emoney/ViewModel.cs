@@ -39,14 +39,14 @@ namespace melrirex.systemtest.coin.emoney {
         public string CoinAmountValue {
             get { return this.m_coinAmountValue; }
             protected set {
-                this.setValue(value, out this.m_coinAmountValue, "CoinAmountValue");
+                this.setValue(value, ref this.m_coinAmountValue, "CoinAmountValue");
             }
         }
 
         public string CommentaryMessage {
             get { return this.m_commentaryMessage; }
             private set {
-                this.setValue(value, out this.m_commentaryMessage, "CommentaryMessage");
+                this.setValue(value, ref this.m_commentaryMessage, "CommentaryMessage");
             }
         }
 
@@ -54,19 +54,19 @@ namespace melrirex.systemtest.coin.emoney {
             get {return this.m_coinAmountState;}
             protected set
             {
-                this.setValue(value,out this.m_coinAmountState,"CoinAmountState");
+                this.setValue(value,ref this.m_coinAmountState,"CoinAmountState");
             }
         }
 
         public double CoinAmountOpacity
         {
             get { return m_coinAmountOpacity; }
-            protected set { this.setValue(value, out this.m_coinAmountOpacity, "CoinAmountOpacity"); }
+            protected set { this.setValue(value, ref this.m_coinAmountOpacity, "CoinAmountOpacity"); }
         }
 
         public bool CoinAmountChangeCommandDone {
             get {return this.getCommandDone(ref this.m_bCoinAmountChangeCommandDone);}
-            set {this.setValue(value,out this.m_bCoinAmountChangeCommandDone,"CoinAmountChangeCommandDone");}
+            set {this.setValue(value,ref this.m_bCoinAmountChangeCommandDone,"CoinAmountChangeCommandDone");}
         }
         #endregion
 

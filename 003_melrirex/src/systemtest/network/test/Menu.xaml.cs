@@ -10,13 +10,19 @@ namespace melrirex.systemtest.network.test
     /// </summary>
     public partial class Menu : Page
     {
-        /// <summary>
-        /// Has no Loaded handler, so no focus is set here.
-        /// </summary>
         public Menu()
         {
             InitializeComponent();
+            this.Loaded += new RoutedEventHandler(PageLoaded);
             this.Unloaded += new RoutedEventHandler(PageUnloaded);
+        }
+
+        /// <summary>
+        /// Focus goes to the exit button on every load.
+        /// </summary>
+        private void PageLoaded(object sender, RoutedEventArgs e)
+        {
+            m_exit.Focused = true;
         }
 
         /// <summary>

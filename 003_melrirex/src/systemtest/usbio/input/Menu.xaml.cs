@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using melrirex.util;
 using melrirex.common;
 using melrirex.usercontrol;
 
