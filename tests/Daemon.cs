@@ -11,6 +11,8 @@ public static class Daemon
     static Daemon()
     {
         Environment.SetEnvironmentVariable("CABINET_CHANNEL", "cabinet-test-" + Environment.ProcessId);
+        // util.share.Manager polls on the thread pool; keep threads at hand while tests block theirs.
+        ThreadPool.SetMinThreads(16, 16);
         AppDomain.CurrentDomain.ProcessExit += (s, e) =>
         {
             if (Process != null && !Process.HasExited) Process.Kill();

@@ -62,7 +62,7 @@ public class ShareTests
         {
             Daemon.Press('t');
             Daemon.Press('s');
-            Assert.True(Daemon.WaitFor(() => service == 1));
+            Assert.True(Daemon.WaitFor(() => service > 0));
             Thread.Sleep(300);
             Assert.Equal((1, 1), (test, service));
         }

@@ -329,7 +329,7 @@ internal static unsafe class Program
 			Console.WriteLine((system != 0 ? "TEST" : player == SERVICE ? "SERVICE" : player == UP ? "UP" : player == DOWN ? "DOWN" : player == LEFT ? "LEFT" : "RIGHT") + " pressed");
 			DATA.IO.NODE_NOW* now = (DATA.IO.NODE_NOW*)&m_data->io.now;
 			write(() => { now->systemSwitch |= system; now->playerSwitch[0] |= player; });
-			Thread.Sleep(150);
+			Thread.Sleep(300);
 			write(() => { now->systemSwitch &= ~system; now->playerSwitch[0] &= ~player; });
 		}
 	}
