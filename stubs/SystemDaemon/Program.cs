@@ -38,7 +38,7 @@ internal static unsafe class Program
 		write(() => fill(bTestMode));
 		Console.WriteLine("SystemDaemon on channel \"" + Channel.Name + "\"" + (bTestMode ? " (test mode)" : "") + ": T = TEST, S = SERVICE, U/D/L/R or arrows = directions");
 		new Thread(walk) { IsBackground = true }.Start();
-		new Thread(keys) { IsBackground = true }.Start();
+		new Thread(OperatingSystem.IsWindows() && !Console.IsInputRedirected ? (ThreadStart)heldKeys : keys) { IsBackground = true }.Start();
 		for (;;)
 		{
 			NamedPipeServerStream pipe = new NamedPipeServerStream(Channel.Name, PipeDirection.InOut, NamedPipeServerStream.MaxAllowedServerInstances);
@@ -52,6 +52,9 @@ internal static unsafe class Program
 
 	[DllImport("user32.dll")]
 	private static extern bool ShowWindow(IntPtr window, int show);
+
+	[DllImport("user32.dll")]
+	private static extern short GetAsyncKeyState(int key);
 
 	/// <summary>Changes the shared data as one write, so that readers never copy half of it.</summary>
 	private static void write(Action change)
@@ -331,6 +334,24 @@ internal static unsafe class Program
 			write(() => { now->systemSwitch |= system; now->playerSwitch[0] |= player; });
 			Thread.Sleep(300);
 			write(() => { now->systemSwitch &= ~system; now->playerSwitch[0] &= ~player; });
+		}
+	}
+
+	/// <summary>
+	/// On Windows the switches follow the T, S, U, D, L and R keys for as long as they are held,
+	/// in whatever window: melrirex sends its own keys to the window in front, which must be its.
+	/// </summary>
+	private static void heldKeys()
+	{
+		DATA.IO.NODE_NOW* now = (DATA.IO.NODE_NOW*)&m_data->io.now;
+		Func<char, bool> held = key => (GetAsyncKeyState(key) & 0x8000) != 0;
+		for (;;)
+		{
+			uint system = held('T') ? TEST : 0;
+			uint player = (held('S') ? SERVICE : 0) | (held('U') ? UP : 0) | (held('D') ? DOWN : 0) | (held('L') ? LEFT : 0) | (held('R') ? RIGHT : 0);
+			if (system != now->systemSwitch || player != now->playerSwitch[0])
+				write(() => { now->systemSwitch = system; now->playerSwitch[0] = player; });
+			Thread.Sleep(16);
 		}
 	}
 

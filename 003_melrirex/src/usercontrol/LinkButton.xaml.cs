@@ -154,7 +154,8 @@ namespace melrirex.usercontrol
         }
 
         /// <summary>
-        /// The LinkButton that last had focus.
+        /// The LinkButton last selected. It is set on selection, not on focus: the next page's
+        /// Loaded focuses its own button before this page's Unloaded reads it.
         /// </summary>
         public static LinkButton LastFocused { get; private set; }
 
@@ -176,6 +177,7 @@ namespace melrirex.usercontrol
         //==========================================================
         private void onSelect(object sender, RoutedEventArgs e)
         {
+            LastFocused = this;
             if (Command != null)
             {
                 if (Command.CanExecute(CommandParameter))
@@ -192,12 +194,14 @@ namespace melrirex.usercontrol
         }
 
         /// <summary>
-        /// Navigates to Link from the project root ("/"), not from the current page's folder.
+        /// Navigates to Link from the project root ("/"), not from the current page's folder. A
+        /// command that finishes after its page was left finds no navigation service and goes
+        /// nowhere.
         /// </summary>
         private void navigate()
         {
             if (!string.IsNullOrEmpty(Link))
-                NavigationService.GetNavigationService(this).Navigate(new Uri("/" + Link, UriKind.Relative));
+                NavigationService.GetNavigationService(this)?.Navigate(new Uri("/" + Link, UriKind.Relative));
         }
 
         //==================================================================
@@ -215,7 +219,6 @@ namespace melrirex.usercontrol
 
         private void onAcquiredFocus(object sender, RoutedEventArgs e)
         {
-            LastFocused = this;
             if (AcquiredFocus != null && AcquiredFocus.CanExecute(this))
                 AcquiredFocus.Execute(this);
         }
