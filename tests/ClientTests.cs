@@ -17,7 +17,7 @@ public class ClientTests
     {
         var manager = Daemon.Start();
         var param = new Credit.SettingParam();
-        param.m_chuteType.m_type = Credit.CreditChuteType.TYPE.DIFFERENT;
+        param.m_chuteType.m_type = Credit.CreditChuteType.TYPE.EQUAL;
         param.m_serviceType.m_type = Credit.CreditServiceType.TYPE.SEPARATE;
         param.m_operation.m_operation = Credit.CreditOperation.OPERATION.FREE_PLAY;
         param.m_coinRate = new byte[] { 2, 3 };

@@ -197,7 +197,7 @@ namespace melrirex.logomode
 		{
 			// App errors are checked before system errors, so the app error number is shown when
 			// both are set. Once EnteredTestMode is true, neither is shown here.
-			if ( m_manager.Data.m_sequencer.m_appErrorNumber != 0 && !EnteredTestMode )
+			if ( sequence.m_appErrorNumber != 0 && !EnteredTestMode )
 			{
 				Step = "ERROR " + string.Format( "{0:0000}" , sequence.m_appErrorNumber );
 				// A non-empty user message from the sequence replaces the table text. That text
@@ -205,7 +205,7 @@ namespace melrirex.logomode
 				Message = sequence.m_wszUserErrorMessage != "" ? sequence.m_wszUserErrorMessage : getErrorMessageOrWorkaround (sequence.m_appErrorNumber);
 				IsError = true ;
 			}
-			else if ( m_manager.Data.m_sequencer.m_errorNumber != 0 && !EnteredTestMode )
+			else if ( sequence.m_errorNumber != 0 && !EnteredTestMode )
 			{
 				Step = "ERROR " + string.Format( "{0:0000}" , sequence.m_errorNumber );
 				Message = getErrorMessageOrWorkaround(sequence.m_errorNumber);

@@ -11,7 +11,7 @@ namespace solririx.share
 			NOT_SET,
 			COMMON,
 			INDIVIDUAL,
-			NONE = NOT_SET, INVALID = NOT_SET, EQUAL = COMMON
+			NONE = NOT_SET, INVALID = NOT_SET, EQUAL = INDIVIDUAL
 		}
 
 		public enum SERVICE_TYPE : byte

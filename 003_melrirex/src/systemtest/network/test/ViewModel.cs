@@ -98,7 +98,7 @@ namespace melrirex.systemtest.network.test
                     {
                         executeLongCommand(parameter, param =>
                         {
-                            util.wrp.Client.getInstance().sendNetworkTestStartCommand(5);
+                            util.wrp.Client.getInstance().sendNetworkTestStartCommand();
                         });
                         StartCommandDone = true;
                     });
@@ -119,7 +119,7 @@ namespace melrirex.systemtest.network.test
                     {
                         executeLongCommand(parameter, param =>
                         {
-                            util.wrp.Client.getInstance().sendNetworkTestClearCommand(5);
+                            util.wrp.Client.getInstance().sendNetworkTestClearCommand();
                         });
                         ClearCommandDone = true;
                     });

@@ -8,8 +8,8 @@ namespace solririx.wrp.cli.credit
         {
             COMMON = 0x00,
             INDIVIDUAL,
-            EQUAL = COMMON, SAME = COMMON,
-            DIFFERENT = INDIVIDUAL, SEPARATE = INDIVIDUAL,
+            EQUAL = INDIVIDUAL, SAME = COMMON,
+            DIFFERENT = COMMON, SEPARATE = INDIVIDUAL,
         };
 
         public CreditChuteType.TYPE m_type;
