@@ -60,22 +60,23 @@ public class ClientTests
     }
 
     [Fact]
-    public void NetworkSettingReachesTheInterface()
+    public void NetworkSettingKeepsStaticAddressesUnderDhcp()
     {
         var manager = Daemon.Start();
         var param = new solririx.wrp.cli.network.SettingParam
         {
-            ipAddress = 0x0A000005, subnetMask = 0xFF000000, gateway = 0x0A000001, primaryDns = 0x0A000002,
-            secondaryDns = 0x0A000003, bMainEth = false, bDhcpEnable = true,
+            ipAddress = 0x0A00002A, subnetMask = 0xFFFFFF00, gateway = 0x0A000001, bMainEth = true, bDhcpEnable = false,
         };
 
         Assert.True(Client.sendChangeNetworkSetting(param));
+        Assert.True(Daemon.WaitFor(() => manager.NetworkData.m_main.m_flag == 0));
+        // With DHCP on, the network pages send zero addresses.
+        Assert.True(Client.sendChangeNetworkSetting(new solririx.wrp.cli.network.SettingParam { bMainEth = true, bDhcpEnable = true }));
 
-        Assert.True(Daemon.WaitFor(() => manager.NetworkData.m_extended.m_flag != 0));
-        var set = manager.NetworkData.m_extendedStatic;
-        Assert.Equal(new uint[] { 0x0A000005, 0xFF000000, 0x0A000001, 0x0A000002, 0x0A000003 },
-            new[] { set.m_ipAddress, set.m_subnetMask, set.m_gateway, set.m_primaryDns, set.m_secondaryDns });
-        Assert.NotEqual(0x0A000005u, manager.NetworkData.m_mainStatic.m_ipAddress);
+        Assert.True(Daemon.WaitFor(() => manager.NetworkData.m_main.m_flag != 0));
+        var set = manager.NetworkData.m_mainStatic;
+        Assert.Equal(new uint[] { 0x0A00002A, 0xFFFFFF00, 0x0A000001 }, new[] { set.m_ipAddress, set.m_subnetMask, set.m_gateway });
+        Assert.Equal(0u, manager.NetworkData.m_extendedStatic.m_ipAddress);
     }
 
     [Fact]
@@ -140,13 +141,23 @@ public class ClientTests
     }
 
     [Fact]
-    public void ExitEndsTheDaemon()
+    public void ExitEndsTheDaemonAndRemovesItsData()
     {
-        Daemon.Start();
+        // A daemon of its own, so that the shared one keeps serving util.share.Manager's map.
+        string channel = Environment.GetEnvironmentVariable("CABINET_CHANNEL");
+        using var daemon = Daemon.Launch(channel + "-exit");
+        Environment.SetEnvironmentVariable("CABINET_CHANNEL", channel + "-exit");
+        try
+        {
+            Assert.True(Client.sendExitCommand());
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("CABINET_CHANNEL", channel);
+        }
 
-        Assert.True(Client.sendExitCommand());
-
-        Assert.True(Daemon.Process.WaitForExit(5000));
+        Assert.True(daemon.WaitForExit(5000));
+        Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), channel + "-exit.data")));
     }
 
     [Fact]

@@ -30,17 +30,7 @@ public static class Daemon
     {
         if (Process == null || Process.HasExited)
         {
-            var info = new ProcessStartInfo("dotnet", "SystemDaemon.dll")
-            {
-                WorkingDirectory = AppContext.BaseDirectory,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-            };
-            var booted = new ManualResetEventSlim();
-            Process = Process.Start(info);
-            Process.OutputDataReceived += (s, e) => { if (e.Data == "boot done") booted.Set(); };
-            Process.BeginOutputReadLine();
-            Assert.True(booted.Wait(20000));
+            Process = Launch(Environment.GetEnvironmentVariable("CABINET_CHANNEL"));
         }
         var manager = util.share.Manager.getInstance();
         // Polls less often than the App's 16 ms, so that ticks don't overlap on a busy machine
@@ -48,6 +38,24 @@ public static class Daemon
         manager.Interval = 50;
         Assert.True(WaitFor(() => manager.DisplayData.m_bAcquired && manager.InputAssignData.m_bAcquired));
         return manager;
+    }
+
+    /// <summary>Starts a daemon on the given channel and waits until it has walked its boot steps.</summary>
+    public static Process Launch(string channel)
+    {
+        var info = new ProcessStartInfo("dotnet", "SystemDaemon.dll")
+        {
+            WorkingDirectory = AppContext.BaseDirectory,
+            RedirectStandardInput = true,
+            RedirectStandardOutput = true,
+        };
+        info.Environment["CABINET_CHANNEL"] = channel;
+        var booted = new ManualResetEventSlim();
+        var process = Process.Start(info);
+        process.OutputDataReceived += (s, e) => { if (e.Data == "boot done") booted.Set(); };
+        process.BeginOutputReadLine();
+        Assert.True(booted.Wait(20000));
+        return process;
     }
 
     /// <summary>Types a key in the daemon's console.</summary>

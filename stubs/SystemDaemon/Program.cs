@@ -21,6 +21,7 @@ internal static unsafe class Program
 	private static DATA* m_data;
 	private static readonly object m_lock = new object();
 	private static readonly Dictionary<string, string> m_settings = new Dictionary<string, string>();
+	private static readonly List<PosixSignalRegistration> m_signals = new List<PosixSignalRegistration>();
 
 	private static int Main(string[] args)
 	{
@@ -36,6 +37,9 @@ internal static unsafe class Program
 		m_data = (DATA*)(m_map + sizeof(long));
 		*(long*)m_map = 0;
 		write(() => fill(bTestMode));
+		AppDomain.CurrentDomain.ProcessExit += (s, e) => end();
+		foreach (PosixSignal signal in new[] { PosixSignal.SIGINT, PosixSignal.SIGTERM, PosixSignal.SIGHUP })
+			m_signals.Add(PosixSignalRegistration.Create(signal, context => end()));
 		Console.WriteLine("SystemDaemon on channel \"" + Channel.Name + "\"" + (bTestMode ? " (test mode)" : "") + ": T = TEST, S = SERVICE, U/D/L/R or arrows = directions");
 		new Thread(walk) { IsBackground = true }.Start();
 		new Thread(OperatingSystem.IsWindows() && !Console.IsInputRedirected ? (ThreadStart)heldKeys : keys) { IsBackground = true }.Start();
@@ -65,6 +69,22 @@ internal static unsafe class Program
 			change();
 			Channel.Writing(m_map, false);
 		}
+	}
+
+	/// <summary>
+	/// Removes the shared data file when the daemon ends (on the exit command, Ctrl+C, a closed
+	/// console window or a termination signal), so that a program started next waits for the next daemon's own data. Windows
+	/// deletes no file that is still mapped (here, or by a program still running), but renames it.
+	/// </summary>
+	private static void end()
+	{
+		try
+		{
+			File.Move(Channel.DataFile, Channel.DataFile + ".ended", true);
+			File.Delete(Channel.DataFile + ".ended");
+		}
+		catch (IOException) { }
+		catch (UnauthorizedAccessException) { }
 	}
 
 	private static string text(string key) { string v; return m_settings.TryGetValue(key, out v) ? v : ""; }
@@ -243,10 +263,11 @@ internal static unsafe class Program
 		string[] panel = words("touchpanel");
 		d->touchPanel.bConnect = panel[0] == "true";
 		d->touchPanel.bIsSaveFile = panel[1] == "true";
+		string[] gridX = words("touchpanel.gridX"), gridY = words("touchpanel.gridY");
 		for (int i = 0; i < 64; i++)
 		{
-			d->touchPanel.xGridPts[i] = (ushort)(i % 8 * 4096 / 7);
-			d->touchPanel.yGridPts[i] = (ushort)(i / 8 * 4096 / 7);
+			d->touchPanel.xGridPts[i] = i < gridX.Length ? (ushort)number(gridX[i]) : (ushort)65535;
+			d->touchPanel.yGridPts[i] = i < gridY.Length ? (ushort)number(gridY[i]) : (ushort)65535;
 		}
 		d->touchPanel.bAcquired = true;
 
@@ -409,12 +430,16 @@ internal static unsafe class Program
 			bool bMain = a[6] == "True", bDhcp = a[7] == "True";
 			write(() =>
 			{
+				// With DHCP on, the pages send zero addresses: the static ones stay as they are.
 				AM_SYSDATA_NETWORK_IF* s = bMain ? &d->network.mainStatic : &d->network.extendedStatic;
-				s->ipAddress = uint.Parse(a[1]);
-				s->subnetMask = uint.Parse(a[2]);
-				s->gateway = uint.Parse(a[3]);
-				s->primaryDns = uint.Parse(a[4]);
-				s->secondaryDns = uint.Parse(a[5]);
+				if (!bDhcp)
+				{
+					s->ipAddress = uint.Parse(a[1]);
+					s->subnetMask = uint.Parse(a[2]);
+					s->gateway = uint.Parse(a[3]);
+					s->primaryDns = uint.Parse(a[4]);
+					s->secondaryDns = uint.Parse(a[5]);
+				}
 				(bMain ? &d->network.main : &d->network.extended)->flag = bDhcp ? 1u : 0u;
 			});
 			return "network setting: " + (bMain ? "main" : "extended") + (bDhcp ? " DHCP" : " static");

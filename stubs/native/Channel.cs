@@ -19,15 +19,17 @@ internal static unsafe class Channel
 		}
 	}
 
+	/// <summary>The shared data file of the channel: &lt;temp folder&gt;/&lt;name&gt;.data.</summary>
+	internal static string DataFile { get { return Path.Combine(Path.GetTempPath(), Name + ".data"); } }
+
 	/// <summary>The map is a sequence counter (odd while the daemon writes) followed by DATA.</summary>
 	internal static long Size { get { return sizeof(long) + sizeof(DATA); } }
 
 	/// <summary>Maps the shared data file of the channel, creating it when asked; null if it is missing.</summary>
 	internal static MemoryMappedViewAccessor Map(bool bCreate)
 	{
-		string path = Path.Combine(Path.GetTempPath(), Name + ".data");
-		if (!bCreate && !File.Exists(path)) return null;
-		FileStream file = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite | FileShare.Delete);
+		if (!bCreate && !File.Exists(DataFile)) return null;
+		FileStream file = new FileStream(DataFile, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite | FileShare.Delete);
 		if (file.Length < Size) file.SetLength(Size);
 		MemoryMappedFile map = MemoryMappedFile.CreateFromFile(file, null, Size, MemoryMappedFileAccess.ReadWrite, HandleInheritability.None, false);
 		return map.CreateViewAccessor(0, Size);
