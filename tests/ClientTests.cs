@@ -147,6 +147,7 @@ public class ClientTests
         string channel = Environment.GetEnvironmentVariable("CABINET_CHANNEL");
         using var daemon = Daemon.Launch(channel + "-exit");
         Environment.SetEnvironmentVariable("CABINET_CHANNEL", channel + "-exit");
+        string data = Channel.DataFile;
         try
         {
             Assert.True(Client.sendExitCommand());
@@ -157,7 +158,7 @@ public class ClientTests
         }
 
         Assert.True(daemon.WaitForExit(5000));
-        Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), channel + "-exit.data")));
+        Assert.False(File.Exists(data));
     }
 
     [Fact]

@@ -16,7 +16,7 @@ public static class Daemon
         AppDomain.CurrentDomain.ProcessExit += (s, e) =>
         {
             if (Process != null && !Process.HasExited) Process.Kill();
-            File.Delete(Path.Combine(Path.GetTempPath(), "cabinet-test-" + Environment.ProcessId + ".data"));
+            File.Delete(Channel.DataFile);
         };
     }
 

@@ -73,8 +73,9 @@ internal static unsafe class Program
 
 	/// <summary>
 	/// Removes the shared data file when the daemon ends (on the exit command, Ctrl+C, a closed
-	/// console window or a termination signal), so that a program started next waits for the next daemon's own data. Windows
-	/// deletes no file that is still mapped (here, or by a program still running), but renames it.
+	/// console window or a termination signal), so that a program started next waits for the next
+	/// daemon's own data. Windows deletes no file that is still mapped (here, or by a program still
+	/// running), but renames it.
 	/// </summary>
 	private static void end()
 	{
