@@ -64,7 +64,7 @@ namespace nordaro.customControl
             );
         public static readonly DependencyProperty IconProperty =
             DependencyProperty.Register(
-                "Source", typeof (ImageSource), typeof (TileButtonControl));
+                "Icon", typeof (ImageSource), typeof (TileButtonControl));
         public static readonly DependencyProperty TypeProperty =
             DependencyProperty.Register(
                 "Type", typeof (ButtonType), typeof (TileButtonControl));

@@ -117,17 +117,17 @@ namespace nordaro.viewModels
             FocusCancel = true;
             isDone = false;
 
+            Progress1 = TextResource.VERSION_UP_PREPARE_MESSAGE;
+            Progress2 = TextResource.VERSION_UP_WAIT_MESSAGE3;
+
+            Preparing = true;
+
             //front error
             ErrorOccured((int)Core.Error.Code);
 
             Core.Fetcher.OnReleaseDone += ReleaseDone;
             Core.Fetcher.OnDownloadDone += DownloadDone;
             Core.Fetcher.OnProgressChanged += ProgressChanged;
-
-            Progress1 = TextResource.VERSION_UP_PREPARE_MESSAGE;
-            Progress2 = TextResource.VERSION_UP_WAIT_MESSAGE3;
-
-            Preparing = true;
 
             if (Core.Param.InitialScene == InitialParam.Scene.SceneConfirming)
                 Core.Fetcher.Start();
@@ -139,14 +139,20 @@ namespace nordaro.viewModels
         }
 
         /// <summary>
-        /// The fetcher is stopped only if ReleaseDone has not run. Handlers are removed so a
-        /// reloaded page does not subscribe twice.
+        /// The fetcher is stopped only if ReleaseDone has not run, and the countdown is stopped, so
+        /// it never exits from a page that is gone. Handlers are removed so a reloaded page does
+        /// not subscribe twice.
         /// </summary>
         protected override void OnUnload()
         {
             //ダウンロード中にページ移動したら中断
             if (!isDone)
                 Core.Fetcher.Stop();
+
+            if (timer != null) {
+                timer.Stop();
+                timer = null;
+            }
 
             Core.Fetcher.OnDownloadDone -= DownloadDone;
             Core.Fetcher.OnReleaseDone -= ReleaseDone;

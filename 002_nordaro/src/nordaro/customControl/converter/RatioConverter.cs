@@ -12,9 +12,9 @@ namespace nordaro.customControl.converter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // The parameter is parsed with the current culture, so a "0.5" parameter depends on
-            // the machine's decimal separator.
-            return (double)value * double.Parse((string)parameter);
+            // The parameter is parsed with the invariant culture, so "0.5" reads the same on every
+            // machine.
+            return (double)value * double.Parse((string)parameter, CultureInfo.InvariantCulture);
         }
 
         public object ConvertBack(object value, Type targetTypes, object parameter, CultureInfo culture)
