@@ -84,9 +84,10 @@ namespace melrirex.common
                     if (m_process != null)
                     {
                         // Exited is raised only when EnableRaisingEvents is true, so this must be
-                        // set for exited to run.
-                        m_process.EnableRaisingEvents = true;
+                        // set for exited to run. The handler is attached first, so a daemon that
+                        // has already exited still reaches it.
                         m_process.Exited += new EventHandler(exited);
+                        m_process.EnableRaisingEvents = true;
                     }
                     else
                     {

@@ -26,9 +26,9 @@ namespace melrirex.common
                 // 600.
                 controlHeight = window.ActualHeight * 0.66666;
             }
-            // Parameter must be a numeric string, parsed with the current thread culture rather
-            // than the culture argument.
-            return controlHeight * double.Parse((string)parameter);
+            // Parameter must be a numeric string, parsed with the invariant culture so "0.5" reads
+            // the same on every machine.
+            return controlHeight * double.Parse((string)parameter, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public Object ConvertBack(Object value, Type targetTypes, Object parameter, System.Globalization.CultureInfo culture)

@@ -163,9 +163,9 @@ namespace melrirex.logomode
             // Pressing the service button does nothing when no error is shown.
             if ( IsError == true )
             {
-                // The system error number is preferred and the app error number is the fallback.
-                // This order is the reverse of the one used in onSequenceChange.
-                uint errorNum = m_manager.Data.m_sequencer.m_errorNumber != 0 ? m_manager.Data.m_sequencer.m_errorNumber : m_manager.Data.m_sequencer.m_appErrorNumber;
+                // The app error number is preferred and the system error number is the fallback,
+                // the same order as onSequenceChange, so the error shown keeps its number.
+                uint errorNum = m_manager.Data.m_sequencer.m_appErrorNumber != 0 ? m_manager.Data.m_sequencer.m_appErrorNumber : m_manager.Data.m_sequencer.m_errorNumber;
                 this.Step = "ERROR " + string.Format( "{0:0000}" , errorNum );
 
                 // This flag is only ever set to true. After the service button is pressed once,
@@ -854,10 +854,10 @@ namespace melrirex.logomode
 		/// </summary>
 		private void daemonExited()
 		{
-			// Step 30 is the normal shutdown path: the step 30/31 handler asks the daemon to exit
-			// and waits for it, so an exit during step 30 is expected. An exit at any other step
+			// Steps 30 and 31 are the normal shutdown path: their handler asks the daemon to exit
+			// and waits for it, so an exit during either is expected. An exit at any other step
 			// is shown as error 10.
-			if ( m_manager.Data.m_sequencer.m_stepNumber != 30 )
+			if ( m_manager.Data.m_sequencer.m_stepNumber != 30 && m_manager.Data.m_sequencer.m_stepNumber != 31 )
 			{
 				// A non-zero m_forceErrorNumber keeps the error on screen. It stops the
 				// normal-step branch of onSequenceChange from clearing it, and nothing shown here

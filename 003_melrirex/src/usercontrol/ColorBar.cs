@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;
@@ -54,14 +55,13 @@ namespace melrirex.usercontrol
         private void resize()
         {
             // The 2 taken off is the 1-unit margin at the top plus the one at the bottom. Dividing
-            // by 4 gives one equal share per colour row. Both actual dimensions must be at least
-            // 2. Below that, this width and height come out negative, and WPF rejects a negative
-            // Width or Height on a Rectangle with an ArgumentException.
-            double heightOfColorBar = (this.ActualHeight - 2) / 4;
+            // by 4 gives one equal share per colour row. Below a size of 2 (a collapsed control)
+            // the cells get size 0, since WPF rejects a negative Width or Height on a Rectangle.
+            double heightOfColorBar = Math.Max(this.ActualHeight - 2, 0) / 4;
             // The 2 taken off is the left and right margin. Dividing by 32 gives the cell count
             // per row. The values stay as doubles, so cells may fall on fractional positions
             // rather than being rounded to whole units.
-            double widthOfColorBar = (this.ActualWidth - 2) / 32;
+            double widthOfColorBar = Math.Max(this.ActualWidth - 2, 0) / 32;
 
             // バー全体
             setRect(0, 0, this.ActualWidth, this.ActualHeight, ref m_border);

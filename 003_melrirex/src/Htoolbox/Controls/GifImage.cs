@@ -21,6 +21,11 @@ namespace melrirex.Htoolbox.Controls
         private DispatcherTimer dispatcherTimer;
         int FrameCount;
         int Frame;
+        /// <summary>
+        /// Counts loads and unloads, so a load that an unload or a later load overtook shows
+        /// nothing.
+        /// </summary>
+        int LoadNumber;
         BitmapSource[] _Images;
         /// <summary>
         /// 描画イメージ
@@ -81,23 +86,24 @@ namespace melrirex.Htoolbox.Controls
         /// </summary>
         public void LoadImage()
         {
+            int load = ++LoadNumber;
             // 非同期で画像のロードおよび描画開始
             System.Threading.Tasks.Task.Run( () =>
                     {
                         // 画像ロード
-                        Image img = Image.FromFile(Path);
+                        using Image img = Image.FromFile(Path);
                         // Uses the first frame dimension; for a GIF this is the time dimension
                         // holding the animation frames.
                         System.Drawing.Imaging.FrameDimension dimension = new System.Drawing.Imaging.FrameDimension(
                             img.FrameDimensionsList[0]
                         );
-                        // Written from the worker thread while the timer may still read it for a
-                        // previous image.
-                        FrameCount = img.GetFrameCount(dimension);
+                        // FrameCount itself changes on the UI thread with the frames, since the
+                        // timer may still be cycling a previous image.
+                        int frameCount = img.GetFrameCount(dimension);
 
                         var images = new List<BitmapImage>();
 
-                        for (int i = 0; i < FrameCount; i++)
+                        for (int i = 0; i < frameCount; i++)
                         {
                             // Selecting a frame changes what Save writes, so each frame is saved
                             // after its own selection.
@@ -174,9 +180,12 @@ namespace melrirex.Htoolbox.Controls
                         // 画像設定
                         UIDispatcher.Invoke( () =>
                         {
+                            if (load != LoadNumber) return;
                             // Swapped in on the UI thread so ImageSource never sees a half-built
-                            // array.
+                            // array; the count and the first frame go with it.
                             _Images = images.ToArray();
+                            FrameCount = _Images.Length;
+                            Frame = 0;
 
                             // 描画開始
                             dispatcherTimer.Start();
@@ -194,7 +203,9 @@ namespace melrirex.Htoolbox.Controls
         /// </summary>
         public void UnloadImage()
         {
-            // Frames are cleared before the timer stops; the getter handles the null in between.
+            // Frames are cleared before the timer stops; the getter handles the null in between. A
+            // load still running stores nothing.
+            LoadNumber++;
             _Images = null;
             dispatcherTimer.Stop();
             Animating = false;

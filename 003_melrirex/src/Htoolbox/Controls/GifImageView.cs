@@ -12,18 +12,23 @@ namespace melrirex.Htoolbox.Controls
         public GifImageView()
         {
             this.DataContextChanged += new DependencyPropertyChangedEventHandler(GifImageView_DataContextChanged);
+            this.Loaded += new RoutedEventHandler(GifImageView_Loaded);
             this.Unloaded += new RoutedEventHandler(GifImageView_Unloaded);
         }
 
 
         /// <summary>
-        /// Starts loading when the DataContext becomes a GifImage; the old value is not unloaded
-        /// here.
+        /// Starts loading when the DataContext becomes a GifImage, and unloads the GifImage it
+        /// replaces.
         /// </summary>
         private void GifImageView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             GifImage oldValue = e.OldValue as GifImage;
             GifImage newValue = e.NewValue as GifImage;
+            if (oldValue != null)
+            {
+                oldValue.UnloadImage();
+            }
             if (newValue != null)
             {
                 // ロード(開始)
@@ -41,7 +46,7 @@ namespace melrirex.Htoolbox.Controls
         }
 
         /// <summary>
-        /// Not attached in the constructor, so this never runs as written.
+        /// Loads the frames of the Gif property again, so a view shown again after Unloaded animates.
         /// </summary>
         private void GifImageView_Loaded(object sender, RoutedEventArgs e)
         {

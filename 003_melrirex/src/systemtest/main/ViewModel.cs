@@ -22,6 +22,16 @@ namespace melrirex.systemtest.main
         private STATE            m_thirdPartyLicenseState;   //	サードパーティライセンス
         private STATE            m_touchPanelState;     //	タッチパネル設定
         private STATE            m_exitState;           //	終了
+
+        /// <summary>
+        /// What the data handlers last saw, so the menu handler enables an entry only once its
+        /// data is ready and leaves it in Loading before that.
+        /// </summary>
+        private bool             m_bClockConfigurable;
+        private bool             m_bCoinAcquired;
+        private bool             m_bCreditClearAcquired;
+        private bool             m_bSystemConfigurationAcquired;
+        private bool             m_bTouchPanelAcquired;
         public STATE SystemInfoState
         {
             get
@@ -246,17 +256,17 @@ namespace melrirex.systemtest.main
                 if (systemtestmenu.m_bDisableCoinSetting)
                     CoinAssignmentsState = STATE.Disable;
                 else
-                    CoinAssignmentsState = STATE.Enable;
+                    CoinAssignmentsState = m_bCoinAcquired ? STATE.Enable : STATE.Loading;
 
                 if (systemtestmenu.m_bDisableCreditClear)
                     CreditClearState = STATE.Disable;
                 else
-                    CreditClearState = STATE.Enable;
+                    CreditClearState = m_bCreditClearAcquired ? STATE.Enable : STATE.Loading;
 
                 if (systemtestmenu.m_bDisableTimeSetting)
                     ClockSettingState = STATE.Disable;
                 else
-                    ClockSettingState = STATE.Enable;
+                    ClockSettingState = m_bClockConfigurable ? STATE.Enable : STATE.Loading;
 
                 if (systemtestmenu.m_bDisableNetworkSetting)
                     NetworkSettingState = STATE.Disable;
@@ -266,7 +276,7 @@ namespace melrirex.systemtest.main
                 if (systemtestmenu.m_bDisableSystemSetting)
                     SystemConfigurationState = STATE.Disable;
                 else
-                    SystemConfigurationState = STATE.Enable;
+                    SystemConfigurationState = m_bSystemConfigurationAcquired ? STATE.Enable : STATE.Loading;
 
                 if (systemtestmenu.m_bDisableLicenseData)
                     ThirdPartyLicenseState = STATE.Disable;
@@ -276,7 +286,7 @@ namespace melrirex.systemtest.main
                 if (systemtestmenu.m_bDisableTouchPanelSetting)
                     TouchPanelState = STATE.Disable;
                 else
-                    TouchPanelState = STATE.Enable;
+                    TouchPanelState = m_bTouchPanelAcquired ? STATE.Enable : STATE.Loading;
             }
             else
             {
@@ -301,6 +311,7 @@ namespace melrirex.systemtest.main
         //日時更新時の処理
         private void onClockChanged(Clock clock)
         {
+            m_bClockConfigurable = clock.m_bConfigurable;
             // Disable is set only by the menu handler. Returning here keeps a clock update from
             // re-enabling an entry the menu turned off.
             if (ClockSettingState == STATE.Disable) return;
@@ -315,6 +326,7 @@ namespace melrirex.systemtest.main
         //コイン取得
         private void onCoinChanged(Coin coin)
         {
+            m_bCoinAcquired = coin.m_bCreditAcquired;
             // Same rule as the clock: a coin update never overrides a Disable from the menu.
             if (CoinAssignmentsState == STATE.Disable) return;
 
@@ -327,6 +339,7 @@ namespace melrirex.systemtest.main
         //クレジットクリア情報取得
         private void onCreditClearChanged(CreditClear creditClear)
         {
+            m_bCreditClearAcquired = creditClear.m_bAcquired;
             // A credit clear update never lifts a Disable set by the menu.
             if (CreditClearState == STATE.Disable) return;
             
@@ -338,6 +351,7 @@ namespace melrirex.systemtest.main
         //システム設定情報取得
         private void onSystemConfigurationChanged(SystemConfiguration systemConfiguration)
         {
+            m_bSystemConfigurationAcquired = systemConfiguration.m_bAcquired;
             // A system configuration update never lifts a Disable set by the menu.
             if (SystemConfigurationState == STATE.Disable) return;
             
@@ -354,6 +368,7 @@ namespace melrirex.systemtest.main
         ///</param>
         private void onTouchPanelChanged(TouchPanel touchPanel)
         {
+            m_bTouchPanelAcquired = touchPanel.m_bAcquired;
             // A touch panel update never lifts a Disable set by the menu.
             if (TouchPanelState == STATE.Disable) return;
             

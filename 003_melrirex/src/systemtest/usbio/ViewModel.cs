@@ -65,9 +65,10 @@ namespace melrirex.systemtest.usbio
         #region Commands
         ICommand m_nextNode = null;
         /// <summary>
-        /// Step first and then redraw, so the details always match the new node number.
+        /// Step first and then redraw, so the details always match the new node number. The redraw
+        /// goes through setValue, which fills the details only while a node exists.
         /// </summary>
-        public ICommand NextNode { get { return getCommand(ref m_nextNode, (parameter) => { incrementNode(); updateNodeInfo(); NextNodeCommandDone = true; }); } }
+        public ICommand NextNode { get { return getCommand(ref m_nextNode, (parameter) => { incrementNode(); setValue(); NextNodeCommandDone = true; }); } }
 
         ICommand m_usbInputTestFocus = null;
         public ICommand usbInputTestAcquiredFocus

@@ -99,7 +99,7 @@ namespace melrirex.systemtest.touchpanel.confirmation
                         // from an uncalibrated panel.
                         client.sendClearTouchPanelCalibrationCommand(10);
 
-                        Process process = Process.Start("tabcal", option);
+                        using Process process = Process.Start("tabcal", option);
                         // Blocks this worker thread until the tool exits, so the save below reads
                         // the finished calibration.
                         process.WaitForExit();
