@@ -33,8 +33,7 @@ public static class Daemon
             Process = Launch(Environment.GetEnvironmentVariable("CABINET_CHANNEL"));
         }
         var manager = util.share.Manager.getInstance();
-        // Polls less often than the App's 16 ms, so that ticks don't overlap on a busy machine
-        // (overlapping ticks may report one press twice).
+        // Polls less often than the App's 16 ms, to keep the tests light on a busy machine.
         manager.Interval = 50;
         Assert.True(WaitFor(() => manager.DisplayData.m_bAcquired && manager.InputAssignData.m_bAcquired));
         return manager;

@@ -49,6 +49,30 @@ public class ShareTests
     }
 
     [Fact]
+    public void SlowHandlerHearsEachChangeOnce()
+    {
+        var manager = Daemon.Start();
+        int raised = 0;
+        util.share.Manager.UsbIoChanged slow = usbIo => { Interlocked.Increment(ref raised); Thread.Sleep(100); };
+        manager.isUsbIoChanged += slow;
+        manager.Interval = 5;
+        try
+        {
+            // The press and the release are two changes; ticks that overlap a slow handler must
+            // not report either again.
+            Daemon.Press('t');
+            Assert.True(Daemon.WaitFor(() => raised >= 2));
+            Thread.Sleep(300);
+            Assert.Equal(2, raised);
+        }
+        finally
+        {
+            manager.Interval = 50;
+            manager.isUsbIoChanged -= slow;
+        }
+    }
+
+    [Fact]
     public void TestAndServiceFireOncePerPress()
     {
         Daemon.Start();

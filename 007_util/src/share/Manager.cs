@@ -7,6 +7,10 @@ namespace util.share
     {
         private uint m_interval = default(uint);
         private Timer m_timer;
+        /// <summary>
+        /// Held by each tick while it reads and reports, so ticks run one at a time.
+        /// </summary>
+        private readonly object m_tickLock = new object();
 
         public event DataChanged isDataChanged;
 
@@ -496,17 +500,21 @@ namespace util.share
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread, not the caller's. With a short interval a new tick can
-        /// start while the previous one is still inside the Data setter, so handlers may run
-        /// concurrently and must not assume they are on a UI thread.
+        /// Runs on a thread-pool thread, not the caller's, so handlers must not assume they are on
+        /// a UI thread. With a short interval a new tick can start while the previous one is still
+        /// inside the Data setter; it waits for it, so each change is reported once and in order.
         /// </summary>
         private void tick(object args)
         {
-            // A fresh accessor is created and disposed on every poll, so no accessor outlives one
-            // tick. The data is read inside the using block, while the accessor is still open.
-            using (Manager.Accessor accessor = new Manager.Accessor())
+            lock (m_tickLock)
             {
-                this.Data = accessor.Data;
+                // A fresh accessor is created and disposed on every poll, so no accessor outlives
+                // one tick. The data is read inside the using block, while the accessor is still
+                // open.
+                using (Manager.Accessor accessor = new Manager.Accessor())
+                {
+                    this.Data = accessor.Data;
+                }
             }
         }
 
