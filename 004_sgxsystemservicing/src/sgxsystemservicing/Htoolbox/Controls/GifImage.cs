@@ -26,6 +26,11 @@ namespace sgxsystemservicing.Htoolbox.Controls
 
         private int FrameCount;
         private int Frame = 0;
+        /// <summary>
+        /// Counts loads and unloads, so a load that an unload or a later load overtook shows
+        /// nothing.
+        /// </summary>
+        private int LoadNumber;
         private BitmapSource[] _Images;
         private string _Path;
         private bool _Animating;
@@ -71,19 +76,20 @@ namespace sgxsystemservicing.Htoolbox.Controls
 
         public void LoadImage()
         {
+            int load = ++LoadNumber;
             System.Threading.Tasks.Task.Run(() =>
             {
                 // A missing or unreadable file throws inside this task, so no frames are stored
                 // and the timer never starts.
-                System.Drawing.Image bitmap = System.Drawing.Image.FromFile(Path);
+                using System.Drawing.Image bitmap = System.Drawing.Image.FromFile(Path);
 
                 // Uses the first dimension the file lists; for an animated GIF that is the time
-                // dimension.
+                // dimension. FrameCount itself changes on the UI thread with the frames.
                 System.Drawing.Imaging.FrameDimension dimension = new System.Drawing.Imaging.FrameDimension(bitmap.FrameDimensionsList[0]);
-                FrameCount = bitmap.GetFrameCount(dimension);
+                int frameCount = bitmap.GetFrameCount(dimension);
 
                 List<BitmapImage> images = new List<BitmapImage>();
-                for (int i = 0; i < FrameCount; ++i)
+                for (int i = 0; i < frameCount; ++i)
                 {
                     // Save writes only the frame selected here, so selection must come before each
                     // save.
@@ -161,7 +167,10 @@ namespace sgxsystemservicing.Htoolbox.Controls
                 // runs.
                 this.UIDispatcher.Invoke(() =>
                 {
+                    if (load != LoadNumber) return;
                     _Images = images.ToArray();
+                    FrameCount = _Images.Length;
+                    Frame = 0;
                     dispatcherTimer.Start();
                     Animating = true;
 
@@ -171,10 +180,12 @@ namespace sgxsystemservicing.Htoolbox.Controls
             });
         }
         /// <summary>
-        /// ImageSource returns null until the next load finishes, and Frame restarts at 0.
+        /// ImageSource returns null until the next load finishes, and Frame restarts at 0. A load
+        /// still running stores nothing.
         /// </summary>
         public void UnloadImage()
         {
+            LoadNumber++;
             _Images = null;
             dispatcherTimer.Stop();
             Animating = false;

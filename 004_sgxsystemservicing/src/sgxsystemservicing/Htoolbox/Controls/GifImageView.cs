@@ -15,6 +15,7 @@ namespace sgxsystemservicing.Htoolbox.Controls
         public GifImageView()
         {
             DataContextChanged += new DependencyPropertyChangedEventHandler(GifImageView_DataContextChanged);
+            Loaded += new RoutedEventHandler(GifImageView_Loaded);
             Unloaded += new RoutedEventHandler(GifImageView_Unloaded);
         }
 
@@ -22,15 +23,16 @@ namespace sgxsystemservicing.Htoolbox.Controls
         {
             var oldContext = e.OldValue as GifImage;
             var newContext = e.NewValue as GifImage;
-           // Loading starts when the DataContext becomes a GifImage; setting Gif only rebinds
-           // Source.
+           // Loading starts when the DataContext becomes a GifImage, and the one it replaces is
+           // unloaded; setting Gif only rebinds Source.
+           if (oldContext != null) oldContext.UnloadImage();
            if (newContext != null) newContext.LoadImage();
         }
 
         private void GifImageView_Unloaded(object sender, RoutedEventArgs e)
         {
             var sen = sender as GifImageView;
-            // Clears the frames of the object in Gif; showing it again needs another LoadImage.
+            // Clears the frames of the object in Gif; Loaded loads them again.
             sen.Gif.UnloadImage();
         }
 
