@@ -26,8 +26,8 @@ namespace solririx.share
         public unsafe Coin()
         {
 
-            // The configuration and each cost entry hold their own native buffers. Disposing this
-            // object frees only its own block.
+            // The configuration and each cost entry hold their own native buffers. Dispose frees
+            // them with this object's own block.
             m_config = new CreditConfig();
 
             m_cost = new CreditCost[COST_NUM_SIZE];
@@ -54,6 +54,9 @@ namespace solririx.share
 
         private void _dtor()
         {
+            m_config.Dispose();
+            foreach (CreditCost cost in m_cost)
+                cost.Dispose();
             UninitializeReferenceData();
         }
 

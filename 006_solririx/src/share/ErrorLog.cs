@@ -94,10 +94,10 @@ namespace solririx.share {
         }
 
 		/// <summary>
-		/// Only this entry's buffer is freed. m_timeStamp holds its own buffer and must be disposed
-		/// separately.
+		/// Frees this entry's buffer and disposes m_timeStamp, which holds its own.
 		/// </summary>
 		unsafe void Destroy() {
+			m_timeStamp.Dispose();
 			Free();
 		}
 
@@ -167,9 +167,11 @@ namespace solririx.share {
         }
 
 		/// <summary>
-		/// Entries in m_log are not disposed here and keep their own native buffers.
+		/// Frees this list's buffer and disposes the entries in m_log, which hold their own.
 		/// </summary>
 		unsafe void Destroy() {
+			foreach (Log log in m_log)
+				log.Dispose();
 			Free();
 		}
 

@@ -30,8 +30,8 @@ namespace solririx.share {
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)
         {
-            // Only this object's buffer is freed. m_step12 and m_step13 each hold their own buffer
-            // and need their own Dispose.
+            // Dispose also disposes m_step12, m_step13 and m_languageSetting; a finalizer frees
+            // only this object's buffer, since they are finalized on their own.
             if(disposing)Destroy();
             else
             {
@@ -40,6 +40,9 @@ namespace solririx.share {
         }
 
 		unsafe void Destroy() {
+			m_step12.Dispose();
+			m_step13.Dispose();
+			m_languageSetting.Dispose();
 			Free();
 		}
 
