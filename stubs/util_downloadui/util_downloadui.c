@@ -1,6 +1,6 @@
 /*
  * Stand-in for util_downloadui.dll, the download service's client library that utilDownloadui
- * (002_nordaro/src/utilDownloadui) P/Invokes for nordaro. It downloads nothing: it reads the
+ * (utilDownloadui) P/Invokes for nordaro. It downloads nothing: it reads the
  * start parameters from util_downloadui.ini beside the library, counts each CoreExecute call
  * (one per 16 ms tick of nordaro) as a tick, walks a started download through Prepare, Verify and
  * Downloading segment by segment to done, releasable and released, raises the error the settings
