@@ -22,15 +22,15 @@ namespace sgxsystemservicing
             sgxsystemservicing.common.GetProperty gp = new sgxsystemservicing.common.GetProperty();
             string lang = gp.getLanguage();
             // Case is ignored; any other value, unknown codes included, falls back to Japanese.
-            if ("ja".ToLower() == lang.ToLower())
+            if ("ja" == lang.ToLower())
             {
                 common.TextResource.Setting = sgxsystemservicing.common.SETTING.JPN;
             }
-            else if ("en".ToLower() == lang.ToLower())
+            else if ("en" == lang.ToLower())
             { 
                 common.TextResource.Setting = sgxsystemservicing.common.SETTING.EXP;
             }
-            else if ("zhcn".ToLower() == lang.ToLower())
+            else if ("zhcn" == lang.ToLower())
             { 
                 common.TextResource.Setting = sgxsystemservicing.common.SETTING.CHN;
             }
