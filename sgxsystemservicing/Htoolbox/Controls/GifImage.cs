@@ -224,12 +224,12 @@ namespace sgxsystemservicing.Htoolbox.Controls
             {
                 // For anim.gif this writes anim0.bmp, anim1.bmp and so on beside the source,
                 // overwriting files of the same name; a finished load is needed first.
-                string path = System.IO.Path.GetFileNameWithoutExtension(Path) + count.ToString() + ".bmp";
+                string fileName = System.IO.Path.GetFileNameWithoutExtension(Path) + count.ToString() + ".bmp";
                 string directory = System.IO.Path.GetDirectoryName(Path);
-                string s = System.IO.Path.Combine(directory, path);
+                string path = System.IO.Path.Combine(directory, fileName);
 
                 BmpBitmapEncoder encoder = new BmpBitmapEncoder();
-                using (System.IO.FileStream stream = new System.IO.FileStream(s, System.IO.FileMode.Create))
+                using (System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.Create))
                 {
                     BitmapFrame frame = BitmapFrame.Create(image, null, null, null);
                     encoder.Frames.Add(frame);
