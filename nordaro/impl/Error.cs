@@ -1,5 +1,5 @@
 using System;
-using Hi = nordaro.common.TextResource;
+using nordaro.common;
 
 namespace nordaro.impl
 {
@@ -56,23 +56,23 @@ namespace nordaro.impl
 
                 switch ((ErrorCode)number) {
                 case ErrorCode.Io:
-                    Message = Hi.ERROR_IO_MESSAGE1;
+                    Message = TextResource.ERROR_IO_MESSAGE1;
                     break;
                 case ErrorCode.MainStorageMalfunctioning:
                 case ErrorCode.SubStorageMalufunctioning:
-                    Message = Hi.ERROR_STORAGE_DEVICE_MALFUNCTIONING_MESSAGE1;
+                    Message = TextResource.ERROR_STORAGE_DEVICE_MALFUNCTIONING_MESSAGE1;
                     break;
                 case ErrorCode.StorageDiskFull:
-                    Message = Hi.ERROR_STORAGE_DEVICE_FULL_MESSAGE1;
+                    Message = TextResource.ERROR_STORAGE_DEVICE_FULL_MESSAGE1;
                     break;
                 case ErrorCode.ServerUpdated:
-                    Message = Hi.ERROR_DOWNLOAD_SERVER_UPDATED_MESSAGE1;
+                    Message = TextResource.ERROR_DOWNLOAD_SERVER_UPDATED_MESSAGE1;
                     break;
                 case ErrorCode.Network:
-                    Message = Hi.ERROR_NETWORK_MESSAGE1;
+                    Message = TextResource.ERROR_NETWORK_MESSAGE1;
                     break;
                 case ErrorCode.ServerInvalid:
-                    Message = Hi.ERROR_DOWNLOAD_SERVER_INVALID_MESSAGE1;
+                    Message = TextResource.ERROR_DOWNLOAD_SERVER_INVALID_MESSAGE1;
                     break;
                 // No error gives empty text, unlike unknown numbers, which show the unexpected
                 // message.
@@ -80,7 +80,7 @@ namespace nordaro.impl
                     break;
                 case ErrorCode.Unexpected:
                 default:
-                    Message = Hi.ERROR_UNEXPECTED_MESSAGE1;
+                    Message = TextResource.ERROR_UNEXPECTED_MESSAGE1;
                     break;
                 }
                 return Message;
@@ -95,29 +95,29 @@ namespace nordaro.impl
 
                 switch ((ErrorCode)number) {
                 case ErrorCode.Io:
-                    Message = Hi.ERROR_IO_MESSAGE2;
+                    Message = TextResource.ERROR_IO_MESSAGE2;
                     break;
                 case ErrorCode.MainStorageMalfunctioning:
                 case ErrorCode.SubStorageMalufunctioning:
-                    Message = Hi.ERROR_STORAGE_DEVICE_MALFUNCTIONING_MESSAGE2;
+                    Message = TextResource.ERROR_STORAGE_DEVICE_MALFUNCTIONING_MESSAGE2;
                     break;
                 case ErrorCode.StorageDiskFull:
-                    Message = Hi.ERROR_STORAGE_DEVICE_FULL_MESSAGE2;
+                    Message = TextResource.ERROR_STORAGE_DEVICE_FULL_MESSAGE2;
                     break;
                 case ErrorCode.ServerUpdated:
-                    Message = Hi.ERROR_DOWNLOAD_SERVER_UPDATED_MESSAGE2;
+                    Message = TextResource.ERROR_DOWNLOAD_SERVER_UPDATED_MESSAGE2;
                     break;
                 case ErrorCode.Network:
-                    Message = Hi.ERROR_NETWORK_MESSAGE2;
+                    Message = TextResource.ERROR_NETWORK_MESSAGE2;
                     break;
                 case ErrorCode.ServerInvalid:
-                    Message = Hi.ERROR_DOWNLOAD_SERVER_INVALID_MESSAGE2;
+                    Message = TextResource.ERROR_DOWNLOAD_SERVER_INVALID_MESSAGE2;
                     break;
                 case ErrorCode.None:
                     break;
                 case ErrorCode.Unexpected:
                 default:
-                    Message = Hi.ERROR_UNEXPECTED_MESSAGE2;
+                    Message = TextResource.ERROR_UNEXPECTED_MESSAGE2;
                     break;
                 }
                 return Message;
