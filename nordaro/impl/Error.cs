@@ -16,7 +16,7 @@ namespace nordaro.impl
             None = 0,
             Io = 6401,
             MainStorageMalfunctioning = 84, 
-            SubStorageMalufunctioning = 87, 
+            SubStorageMalfunctioning = 87, 
             StorageDiskFull = 83, 
             ServerUpdated = 201,
             Network = 202,
@@ -59,7 +59,7 @@ namespace nordaro.impl
                     Message = TextResource.ERROR_IO_MESSAGE1;
                     break;
                 case ErrorCode.MainStorageMalfunctioning:
-                case ErrorCode.SubStorageMalufunctioning:
+                case ErrorCode.SubStorageMalfunctioning:
                     Message = TextResource.ERROR_STORAGE_DEVICE_MALFUNCTIONING_MESSAGE1;
                     break;
                 case ErrorCode.StorageDiskFull:
@@ -98,7 +98,7 @@ namespace nordaro.impl
                     Message = TextResource.ERROR_IO_MESSAGE2;
                     break;
                 case ErrorCode.MainStorageMalfunctioning:
-                case ErrorCode.SubStorageMalufunctioning:
+                case ErrorCode.SubStorageMalfunctioning:
                     Message = TextResource.ERROR_STORAGE_DEVICE_MALFUNCTIONING_MESSAGE2;
                     break;
                 case ErrorCode.StorageDiskFull:
