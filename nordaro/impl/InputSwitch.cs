@@ -17,7 +17,7 @@ namespace nordaro.impl
         public InputSwitch()
         {
             // Exactly two slots, matching the loop bound in Update.
-            switchOnNow = new List<OnNow>(2);
+            switchOnNow = new List<OnNow>((int)Input.Switch.Count);
             Valid = Initialize();
         }
 
@@ -35,7 +35,7 @@ namespace nordaro.impl
 
         public void Update()
         {
-            for (int i = 0; i < 2; i++) {
+            for (int i = 0; i < (int)Input.Switch.Count; i++) {
                 // Slots are filled with null up front so callers assign by index; null slots are
                 // skipped.
                 if (SwitchOnNow[i] != null && Input.IsOnNow((Input.Switch)i)) {
@@ -46,7 +46,7 @@ namespace nordaro.impl
 
         private bool Initialize()
         {
-            for (int i = 0; i < 2; i++) {
+            for (int i = 0; i < (int)Input.Switch.Count; i++) {
                 SwitchOnNow.Add(null);
             }
 
