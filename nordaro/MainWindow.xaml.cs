@@ -65,10 +65,10 @@ namespace nordaro
                 m_bCustomDisplayArea = true;
             }
 
-            this.Width = (double)m_width;
-            this.Height = (double)m_height;
-            this.Top = (double)m_top;
-            this.Left = (double)m_left;
+            this.Width = m_width;
+            this.Height = m_height;
+            this.Top = m_top;
+            this.Left = m_left;
 
         }
 
@@ -144,10 +144,10 @@ namespace nordaro
         {
             if (m_bCustomDisplayArea) 
             {
-                this.Width = (double)m_width;
-                this.Height = (double)m_height;
-                this.Top = (double)m_top;
-                this.Left = (double)m_left;
+                this.Width = m_width;
+                this.Height = m_height;
+                this.Top = m_top;
+                this.Left = m_left;
             }
             else
             {
@@ -155,8 +155,8 @@ namespace nordaro
 
                 this.Left = 0;
                 this.Top = 0;
-                this.Width = (double)pDisplay.Width;
-                this.Height = (double)pDisplay.Height;
+                this.Width = pDisplay.Width;
+                this.Height = pDisplay.Height;
             }
 
             if (NavigationService.Content != null)
