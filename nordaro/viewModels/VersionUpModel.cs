@@ -230,7 +230,7 @@ namespace nordaro.viewModels
             isDone = true;
             Progress1 = TextResource.VERSION_UP_PREPARE_DONE_MESSAGE;
             // Shows the starting count straight away, before the first tick.
-            Progress2 = toString(count = initialCount); 
+            Progress2 = CountDownText(count = initialCount); 
 
             timer = new DispatcherTimer();
             timer.Tick += OnDispatcherTimerTick;
@@ -244,12 +244,11 @@ namespace nordaro.viewModels
         /// <summary>
         /// Fills #COUNT# in the localized countdown text; 7 puts "7" where the placeholder was.
         /// </summary>
-        private string toString(int now)
+        private string CountDownText(int now)
         {
             string back = TextResource.VERSION_UP_DONE_AND_COUTN_DOWN_MESSAGE;    
             string count = string.Format("{0}", now);
-            string ret = back.Replace("#COUNT#", count);
-            return ret;
+            return back.Replace("#COUNT#", count);
         }
 
         /// <summary>
@@ -265,7 +264,7 @@ namespace nordaro.viewModels
                 Core.Reset();
             }
 
-            Progress2 = toString(count = count - 1);            
+            Progress2 = CountDownText(count = count - 1);            
         }
 
     }
