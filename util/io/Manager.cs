@@ -109,21 +109,21 @@ namespace util.io
         /// (0x20 is UP, 0x10 DOWN, 0x08 LEFT, 0x04 RIGHT), so directions work before any assignment
         /// is loaded.
         /// </summary>
-        uint[] m_assignmentsP1Up     = Enumerable.Repeat(0x00000020U, 16).ToArray();
+        uint[] m_assignmentsP1Up     = Enumerable.Repeat((uint)PlayerSwitchAssign.UP, 16).ToArray();
         uint[] m_logicInversionP1Up  = Enumerable.Repeat(0x00000000U, 16).ToArray();
-        uint[] m_assignmentsP1Down   = Enumerable.Repeat(0x00000010U, 16).ToArray();
+        uint[] m_assignmentsP1Down   = Enumerable.Repeat((uint)PlayerSwitchAssign.DOWN, 16).ToArray();
         uint[] m_logicInversionP1Down= Enumerable.Repeat(0x00000000U, 16).ToArray();
-        uint[] m_assignmentsP1Left   = Enumerable.Repeat(0x00000008U, 16).ToArray();
+        uint[] m_assignmentsP1Left   = Enumerable.Repeat((uint)PlayerSwitchAssign.LEFT, 16).ToArray();
         uint[] m_logicInversionP1Left= Enumerable.Repeat(0x00000000U, 16).ToArray();
-        uint[] m_assignmentsP1Right  = Enumerable.Repeat(0x00000004U, 16).ToArray();
+        uint[] m_assignmentsP1Right  = Enumerable.Repeat((uint)PlayerSwitchAssign.RIGHT, 16).ToArray();
         uint[] m_logicInversionP1Right=Enumerable.Repeat(0x00000000U, 16).ToArray();
-        uint[] m_assignmentsP2Up     = Enumerable.Repeat(0x00000020U, 16).ToArray();
+        uint[] m_assignmentsP2Up     = Enumerable.Repeat((uint)PlayerSwitchAssign.UP, 16).ToArray();
         uint[] m_logicInversionP2Up  = Enumerable.Repeat(0x00000000U, 16).ToArray();
-        uint[] m_assignmentsP2Down   = Enumerable.Repeat(0x00000010U, 16).ToArray();
+        uint[] m_assignmentsP2Down   = Enumerable.Repeat((uint)PlayerSwitchAssign.DOWN, 16).ToArray();
         uint[] m_logicInversionP2Down= Enumerable.Repeat(0x00000000U, 16).ToArray();
-        uint[] m_assignmentsP2Left   = Enumerable.Repeat(0x00000008U, 16).ToArray();
+        uint[] m_assignmentsP2Left   = Enumerable.Repeat((uint)PlayerSwitchAssign.LEFT, 16).ToArray();
         uint[] m_logicInversionP2Left= Enumerable.Repeat(0x00000000U, 16).ToArray();
-        uint[] m_assignmentsP2Right  = Enumerable.Repeat(0x00000004U, 16).ToArray();
+        uint[] m_assignmentsP2Right  = Enumerable.Repeat((uint)PlayerSwitchAssign.RIGHT, 16).ToArray();
         uint[] m_logicInversionP2Right=Enumerable.Repeat(0x00000000U, 16).ToArray();
         /// <summary>
         /// Combined inversion mask per board, rebuilt by setInputAssign from the inversion settings
