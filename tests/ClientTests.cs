@@ -40,13 +40,13 @@ public class ClientTests
     public void CreditClearLeavesNoCreditAndJoinsHistory()
     {
         var manager = Daemon.Start();
-        var newest = manager.CreditClesrData.m_timeStamp[0];
+        var newest = manager.CreditClearData.m_timeStamp[0];
 
         Assert.True(Client.sendCreditClearCommand(5));
 
-        Assert.True(Daemon.WaitFor(() => manager.CreditClesrData.m_timeStamp[1] == newest));
-        Assert.False(manager.CreditClesrData.m_bCreditRemaining);
-        Assert.Equal(DateTime.Now.Year, manager.CreditClesrData.m_timeStamp[0].m_year);
+        Assert.True(Daemon.WaitFor(() => manager.CreditClearData.m_timeStamp[1] == newest));
+        Assert.False(manager.CreditClearData.m_bCreditRemaining);
+        Assert.Equal(DateTime.Now.Year, manager.CreditClearData.m_timeStamp[0].m_year);
     }
 
     [Fact]

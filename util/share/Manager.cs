@@ -358,7 +358,7 @@ namespace util.share
             }
         }
 
-        public solririx.share.CreditClear CreditClesrData
+        public solririx.share.CreditClear CreditClearData
         {
             get
             {
