@@ -64,7 +64,7 @@ namespace util.share
         public delegate void MobileRouterChanged(solririx.share.MobileRouter mobileRouter);
         public delegate void NetworkChanged(solririx.share.Network network);
         public delegate void SequenceChanged(solririx.share.Sequence sequence);
-        public delegate void StorageInfoChanged(solririx.share.StorageInfo strageInfo);
+        public delegate void StorageInfoChanged(solririx.share.StorageInfo storageInfo);
         public delegate void SystemConfigurationChanged(solririx.share.SystemConfiguration dipsw);
         public delegate void SystemInfoChanged(solririx.share.SystemInfo systemInfo);
         public delegate void SystemTestMenuChanged(solririx.share.SystemTestMenu systemTestMenu);
