@@ -57,7 +57,7 @@ namespace melrirex
             m_bTimeout = false;
             Timer timer = new Timer();
 
-            timer.Elapsed += new ElapsedEventHandler(onElaplsedEventHander);
+            timer.Elapsed += new ElapsedEventHandler(onElapsedEventHandler);
             timer.Interval = 10000;
             timer.Start();
 
@@ -101,7 +101,7 @@ namespace melrirex
             timer.Dispose();
         }
 
-        private static void onElaplsedEventHander(object sender, ElapsedEventArgs e)
+        private static void onElapsedEventHandler(object sender, ElapsedEventArgs e)
         {
             m_bTimeout = true;
         }
