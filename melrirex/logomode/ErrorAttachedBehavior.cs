@@ -9,12 +9,12 @@ namespace melrirex.logomode
         /// Attached as "IsError" on a Menu; defaults to false, so the callback runs only once the
         /// value first becomes true.
         /// </summary>
-        public static readonly DependencyProperty ISErrorProperty
+        public static readonly DependencyProperty IsErrorProperty
                    = DependencyProperty.RegisterAttached("IsError", typeof(bool), typeof(ErrorAttachedBehavior),
                       new PropertyMetadata(false, OnIsErrorChanged));
 
-        public static bool GetIsError(DependencyObject obj) { return (bool)obj.GetValue(ISErrorProperty); }
-        public static void SetIsError(DependencyObject obj, bool value) { obj.SetValue(ISErrorProperty, value); }
+        public static bool GetIsError(DependencyObject obj) { return (bool)obj.GetValue(IsErrorProperty); }
+        public static void SetIsError(DependencyObject obj, bool value) { obj.SetValue(IsErrorProperty, value); }
 
         /// <summary>
         /// Each change toggles both states: true shows the error (animation, no loading indicator,
