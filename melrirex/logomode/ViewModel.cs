@@ -270,11 +270,10 @@ namespace melrirex.logomode
 						Message = TextResource.STEP_31_MESSAGE ;
 
 					//Application.Current.Shutdown() だとブロックされた
-					Action task = ev ;
 
-					// Runs ev off the UI thread, so waiting for the daemon does not freeze the
-					// window. CloseWindow is set only after that wait returns.
-					await Task.Run( task );
+					// Runs exitDaemonAndWait off the UI thread, so waiting for the daemon does not
+					// freeze the window. CloseWindow is set only after that wait returns.
+					await Task.Run( exitDaemonAndWait );
 					CloseWindow = true;
 					break ;
 				case 32 :
@@ -871,7 +870,7 @@ namespace melrirex.logomode
 		/// <summary>
 		/// Blocks until the daemon exits. It is run with Task.Run so the UI thread does not wait.
 		/// </summary>
-		private void ev( )
+		private void exitDaemonAndWait( )
 		{
 			Client client = Client.getInstance() ;
 			client.sendExitCommand( 1 ) ;
