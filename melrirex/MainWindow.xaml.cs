@@ -49,10 +49,10 @@ namespace melrirex
                 m_bCustomDisplayArea = true;
             }
 
-            this.Width = (double)m_width;
-            this.Height = (double)m_height;
-            this.Top = (double)m_top;
-            this.Left = (double)m_left;
+            this.Width = m_width;
+            this.Height = m_height;
+            this.Top = m_top;
+            this.Left = m_left;
         }
 
         /// <summary>
@@ -90,10 +90,10 @@ namespace melrirex
         {
             if (m_bCustomDisplayArea)
             {
-                this.Width = (double)m_width;
-                this.Height = (double)m_height;
-                this.Top = (double)m_top;
-                this.Left = (double)m_left;
+                this.Width = m_width;
+                this.Height = m_height;
+                this.Top = m_top;
+                this.Left = m_left;
             }
             else
             {
@@ -101,8 +101,8 @@ namespace melrirex
 
                 this.Left = 0;
                 this.Top = 0;
-                this.Width = (double)pDisplay.Width;
-                this.Height = (double)pDisplay.Height;
+                this.Width = pDisplay.Width;
+                this.Height = pDisplay.Height;
             }
 
             if (NavigationService.Content != null)
