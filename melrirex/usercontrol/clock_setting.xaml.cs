@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 using System.Windows;
-using t = melrirex.common.TextResource;
+using melrirex.common;
 
 namespace melrirex.usercontrol
 {
@@ -96,25 +96,25 @@ namespace melrirex.usercontrol
                     switch (clock.Edit.DayOfWeek)
                     {
                         case DayOfWeek.Sunday:
-                            clock.m_dayOfWeek.Text = "(" + t.TEST_CLOCK_DAY_OF_WEEK_SUN + ")";
+                            clock.m_dayOfWeek.Text = "(" + TextResource.TEST_CLOCK_DAY_OF_WEEK_SUN + ")";
                             break;
                         case DayOfWeek.Monday:
-                            clock.m_dayOfWeek.Text = "(" + t.TEST_CLOCK_DAY_OF_WEEK_MON + ")";
+                            clock.m_dayOfWeek.Text = "(" + TextResource.TEST_CLOCK_DAY_OF_WEEK_MON + ")";
                             break;
                         case DayOfWeek.Tuesday:
-                            clock.m_dayOfWeek.Text = "(" + t.TEST_CLOCK_DAY_OF_WEEK_TUE + ")";
+                            clock.m_dayOfWeek.Text = "(" + TextResource.TEST_CLOCK_DAY_OF_WEEK_TUE + ")";
                             break;
                         case DayOfWeek.Wednesday:
-                            clock.m_dayOfWeek.Text = "(" + t.TEST_CLOCK_DAY_OF_WEEK_WED + ")";
+                            clock.m_dayOfWeek.Text = "(" + TextResource.TEST_CLOCK_DAY_OF_WEEK_WED + ")";
                             break;
                         case DayOfWeek.Thursday:
-                            clock.m_dayOfWeek.Text = "(" + t.TEST_CLOCK_DAY_OF_WEEK_THU + ")";
+                            clock.m_dayOfWeek.Text = "(" + TextResource.TEST_CLOCK_DAY_OF_WEEK_THU + ")";
                             break;
                         case DayOfWeek.Friday:
-                            clock.m_dayOfWeek.Text = "(" + t.TEST_CLOCK_DAY_OF_WEEK_FRI + ")";
+                            clock.m_dayOfWeek.Text = "(" + TextResource.TEST_CLOCK_DAY_OF_WEEK_FRI + ")";
                             break;
                         case DayOfWeek.Saturday:
-                            clock.m_dayOfWeek.Text = "(" + t.TEST_CLOCK_DAY_OF_WEEK_SAT + ")";
+                            clock.m_dayOfWeek.Text = "(" + TextResource.TEST_CLOCK_DAY_OF_WEEK_SAT + ")";
                             break;
                     }
                 }
