@@ -312,7 +312,7 @@ namespace melrirex.usercontrol
             keyDown(false, e, m_year, m_ok);
         }
         
-        private DateTime m_temp;
+        private DateTime m_nowAtActivation;
         private DateTime m_preEdit;
         private bool m_bActive;
         private void active()
@@ -335,7 +335,7 @@ namespace melrirex.usercontrol
 
             m_bEnableUpdateTime = false;
             // Snapshot of the live clock, used by apply to tell whether the user changed anything.
-            m_temp = Now;
+            m_nowAtActivation = Now;
             if (Edit == default(DateTime))
             {
                 Edit = Now;
@@ -405,7 +405,7 @@ namespace melrirex.usercontrol
         private void apply()
         {
             // An unchanged edit resumes following the live clock and leaves Changed untouched.
-            if (m_temp == Edit)
+            if (m_nowAtActivation == Edit)
             {
                 m_bEnableUpdateTime = true;
                 Edit = Now;
