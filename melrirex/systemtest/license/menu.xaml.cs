@@ -20,7 +20,7 @@ namespace melrirex.systemtest.license
             this.DataContextChanged += ( o, e ) => {
                 var viewModel = this.DataContext as ViewModel;
                 if ( null != viewModel ) {
-                    viewModel.ScrollDown1 += ( sender, arg ) => {
+                    viewModel.ScrollDown += ( sender, arg ) => {
                         // Invoke runs PageDown on the viewer's dispatcher thread, whatever thread
                         // raises the event.
                         m_scrollViewer.Dispatcher.Invoke( () => {
@@ -50,7 +50,7 @@ namespace melrirex.systemtest.license
         private STATE m_exitState;
         private string m_licenseTerms;
 
-        public event EventHandler<EventArgs> ScrollDown1;
+        public event EventHandler<EventArgs> ScrollDown;
 
         public System.Windows.Input.ICommand CloseCommand { get; private set; }
 
@@ -104,17 +104,17 @@ namespace melrirex.systemtest.license
         {
             // Cleared first so a reload replaces the old text and a failed read leaves it empty.
             LicenseTerms = "";
-            var fontFilePath = Properties.common_resources.LICENSE_EN_FILE_NAME;
+            var languageFilePath = Properties.common_resources.LICENSE_EN_FILE_NAME;
             if ( m_manager.SequenceData.m_bAcquiredLanguageSetting ) {
                 switch ( m_manager.SequenceData.m_languageSetting.m_setting ) {
                 case LanguageSetting.SETTING.JAPANESE:
-                    fontFilePath = Properties.common_resources.LICENSE_JA_FILE_NAME;
+                    languageFilePath = Properties.common_resources.LICENSE_JA_FILE_NAME;
                     break;
                 case LanguageSetting.SETTING.SIMPLIFIED_CHINESE:
-                    fontFilePath = Properties.common_resources.LICENSE_ZH_FILE_NAME;
+                    languageFilePath = Properties.common_resources.LICENSE_ZH_FILE_NAME;
                     break;
                 default:
-                    fontFilePath = Properties.common_resources.LICENSE_EN_FILE_NAME;
+                    languageFilePath = Properties.common_resources.LICENSE_EN_FILE_NAME;
                     break;
                 }
             }
@@ -133,10 +133,10 @@ namespace melrirex.systemtest.license
             }
 
             // The language file is optional; if it is missing, only the first file's text shows.
-            if ( File.Exists( fontFilePath ) ) {
+            if ( File.Exists( languageFilePath ) ) {
                 sr = null;
                 try {
-                    sr = new StreamReader( Path.GetFullPath( fontFilePath ), Encoding.GetEncoding( "utf-16" ) );
+                    sr = new StreamReader( Path.GetFullPath( languageFilePath ), Encoding.GetEncoding( "utf-16" ) );
                     LicenseTerms += sr.ReadToEnd();
                     sr.Close();
                     sr.Dispose();
@@ -160,8 +160,8 @@ namespace melrirex.systemtest.license
         /// </summary>
         protected override void onPushService()
         {
-            if ( null != ScrollDown1 ) {
-                ScrollDown1( this, EventArgs.Empty );
+            if ( null != ScrollDown ) {
+                ScrollDown( this, EventArgs.Empty );
             }
         }
     }
