@@ -270,15 +270,15 @@ namespace melrirex.systemtest.coin
             // コインチュート
             ChuteType = config.m_chuteType.m_type;
 
-            uint emunNumber1 = 0;
+            uint chuteTypeCount = 0;
             foreach (CoinAssignmentsRangeRestriction.COIN_CHUTE_TYPE type in coinAssignmentsRangeRestriction.m_coinChuteType)
             {
                 if (CoinAssignmentsRangeRestriction.COIN_CHUTE_TYPE.NONE == type)
                     break;
-                ++emunNumber1;
+                ++chuteTypeCount;
             }
             // A restriction allowing only one chute type forces it, overriding the saved type.
-            if (1 == emunNumber1)
+            if (1 == chuteTypeCount)
             {
                 if (CoinAssignmentsRangeRestriction.COIN_CHUTE_TYPE.EQUAL == coinAssignmentsRangeRestriction.m_coinChuteType[0])
                 {
@@ -293,16 +293,16 @@ namespace melrirex.systemtest.coin
             // サービスタイプ
             ServiceType = config.m_serviceType.m_type;
 
-            uint emunNumber2 = 0;
+            uint serviceTypeCount = 0;
             foreach (CoinAssignmentsRangeRestriction.SERVICE_TYPE type in coinAssignmentsRangeRestriction.m_serviceType)
             {
                 if (CoinAssignmentsRangeRestriction.SERVICE_TYPE.NONE == type)
                     break;
-                ++emunNumber2;
+                ++serviceTypeCount;
             }
             // Same forcing rule as the chute type: one allowed service type overrides the saved
             // one.
-            if (1 == emunNumber2)
+            if (1 == serviceTypeCount)
             {
                 if (CoinAssignmentsRangeRestriction.SERVICE_TYPE.EQUAL == coinAssignmentsRangeRestriction.m_serviceType[0])
                 {
@@ -343,16 +343,16 @@ namespace melrirex.systemtest.coin
             }
 
             // コイン金額
-            uint emunNumber3 = 0;
+            uint coinAmountTypeCount = 0;
             foreach (CoinAssignmentsRangeRestriction.COIN_AMOUNT_TYPE type in coinAssignmentsRangeRestriction.m_coinAmountType)
             {
                 if (CoinAssignmentsRangeRestriction.COIN_AMOUNT_TYPE.NONE == type)
                     break;
-                ++emunNumber3;
+                ++coinAmountTypeCount;
             }
             // A single allowed amount type fixes the coin amount; otherwise the saved amount is
             // clamped to 100..120, e.g. 150 becomes 120 and 50 becomes 100.
-            if (1 == emunNumber3)
+            if (1 == coinAmountTypeCount)
             {
                 if (CoinAssignmentsRangeRestriction.COIN_AMOUNT_TYPE.AMOUNT_120 == coinAssignmentsRangeRestriction.m_coinAmountType[0])
                 {
@@ -394,14 +394,14 @@ namespace melrirex.systemtest.coin
 
             // The shared enum values are cast straight to the wrapper enum, which assumes both
             // enums use the same numbers; any other value is sent as DIFFERENT.
-            solririx.wrp.cli.credit.CreditChuteType.TYPE type;	// マニフェストのenumを使用するので別型にキャスト
+            solririx.wrp.cli.credit.CreditChuteType.TYPE chuteType;	// マニフェストのenumを使用するので別型にキャスト
             switch (ChuteType)
             {
-                case CreditChuteType.TYPE.EQUAL:      type = (solririx.wrp.cli.credit.CreditChuteType.TYPE)CreditChuteType.TYPE.EQUAL;      	break;
-                case CreditChuteType.TYPE.DIFFERENT:  type = (solririx.wrp.cli.credit.CreditChuteType.TYPE)CreditChuteType.TYPE.DIFFERENT;  	break;
-                default:                   			  type = solririx.wrp.cli.credit.CreditChuteType.TYPE.DIFFERENT;          	break;
+                case CreditChuteType.TYPE.EQUAL:      chuteType = (solririx.wrp.cli.credit.CreditChuteType.TYPE)CreditChuteType.TYPE.EQUAL;      	break;
+                case CreditChuteType.TYPE.DIFFERENT:  chuteType = (solririx.wrp.cli.credit.CreditChuteType.TYPE)CreditChuteType.TYPE.DIFFERENT;  	break;
+                default:                   			  chuteType = solririx.wrp.cli.credit.CreditChuteType.TYPE.DIFFERENT;          	break;
             }
-            param.m_chuteType.m_type = type;
+            param.m_chuteType.m_type = chuteType;
 
             param.m_coinAmount = CoinAmount;
 
@@ -413,14 +413,14 @@ namespace melrirex.systemtest.coin
 
             param.m_operation.m_operation = (IsFreePlay ? solririx.wrp.cli.credit.CreditOperation.OPERATION.FREE_PLAY : solririx.wrp.cli.credit.CreditOperation.OPERATION.INSERT_COIN);
 
-            solririx.wrp.cli.credit.CreditServiceType.TYPE type2;	// マニフェストのenumを使用するので別型にキャスト
+            solririx.wrp.cli.credit.CreditServiceType.TYPE serviceType;	// マニフェストのenumを使用するので別型にキャスト
             switch (ServiceType)
             {
-                case CreditServiceType.TYPE.EQUAL:      type2 = (solririx.wrp.cli.credit.CreditServiceType.TYPE)CreditServiceType.TYPE.EQUAL;		break;
-                case CreditServiceType.TYPE.DIFFERENT:  type2 = (solririx.wrp.cli.credit.CreditServiceType.TYPE)CreditServiceType.TYPE.DIFFERENT;	break;
-                default:                                type2 = solririx.wrp.cli.credit.CreditServiceType.TYPE.DIFFERENT;           break;
+                case CreditServiceType.TYPE.EQUAL:      serviceType = (solririx.wrp.cli.credit.CreditServiceType.TYPE)CreditServiceType.TYPE.EQUAL;		break;
+                case CreditServiceType.TYPE.DIFFERENT:  serviceType = (solririx.wrp.cli.credit.CreditServiceType.TYPE)CreditServiceType.TYPE.DIFFERENT;	break;
+                default:                                serviceType = solririx.wrp.cli.credit.CreditServiceType.TYPE.DIFFERENT;           break;
             }
-            param.m_serviceType.m_type = type2;
+            param.m_serviceType.m_type = serviceType;
 
             return(param);
         }
@@ -436,7 +436,7 @@ namespace melrirex.systemtest.coin
             // state.
             bool preIsDetailSetting = IsDetailSetting; // もともとの掛け金設定が詳細設定かどうか
             bool preFreePlay        = IsFreePlay;
-            byte preMode            = CreditRate;
+            byte preCreditRate      = CreditRate;
             byte preCoinRate        = CoinRate1;
 
             //
@@ -568,7 +568,7 @@ namespace melrirex.systemtest.coin
                 }
                 else if ((false == preFreePlay)
                      &&  (false == preIsDetailSetting)
-                     &&  (preMode == CreditRate)
+                     &&  (preCreditRate == CreditRate)
                      &&  (preCoinRate == CoinRate1))
                 {
                     IsFreePlay      = true;
