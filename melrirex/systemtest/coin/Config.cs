@@ -242,8 +242,8 @@ namespace melrirex.systemtest.coin
         //
         private Config()
         {
-            Cost = new byte[8];
-            CostRangeRestriction = new RangeRestriction[8];
+            Cost = new byte[CreditConfig.COST_SIZE];
+            CostRangeRestriction = new RangeRestriction[CreditConfig.COST_SIZE];
         }
 
  
@@ -319,7 +319,7 @@ namespace melrirex.systemtest.coin
             CreditRateRangeRestriction  = new RangeRestriction(coinAssignmentsRangeRestriction.m_creditRate, DETAIL_MAX_COUNT, config.m_creditRate);
             BonusAdderRangeRestriction  = new RangeRestriction(coinAssignmentsRangeRestriction.m_bonusAdder, DETAIL_MAX_COUNT, config.m_bonusAdder);
 
-            for (byte i = 0; i < 8; i++)
+            for (byte i = 0; i < CreditConfig.COST_SIZE; i++)
             {
                 CostRangeRestriction[i] = new RangeRestriction(coinAssignmentsRangeRestriction.m_cost[i], COST_DEFAULT_MAX_COUNT, config.m_cost[i]);
             }
@@ -337,7 +337,7 @@ namespace melrirex.systemtest.coin
             }
             CreditRate    = CreditRateRangeRestriction.getValue();
             BonusAdder    = BonusAdderRangeRestriction.getValue();
-            for (byte i = 0; i < 8; i++)
+            for (byte i = 0; i < CreditConfig.COST_SIZE; i++)
             {
                 Cost[i] = CostRangeRestriction[i].getValue();
             }
