@@ -90,11 +90,11 @@ namespace melrirex.systemtest.creditclear.select
                 {
                     // Obtains the client through getInstance on each execution rather than keeping
                     // it in a field.
-                    util.wrp.Client tr = util.wrp.Client.getInstance();
+                    util.wrp.Client client = util.wrp.Client.getInstance();
                     // The argument 3 is passed as given; the screen's displayed state changes only
                     // when the manager raises isCreditClearChanged, not from the result of this
                     // call.
-                    tr.sendCreditClearCommand(3);
+                    client.sendCreditClearCommand(3);
                 });
 
                 // ▓єьж╫о╫Ў
