@@ -22,8 +22,8 @@ namespace melrirex.systemtest.system.systeminfo
         string m_keychipGameId = null;
         public string KeychipGameId { get { return m_keychipGameId; } private set { setValue(value, ref m_keychipGameId, "KeychipGameId"); } }
 
-        string m_keycihpModelType = null;
-        public string keychipModelType { get { return m_keycihpModelType; } private set { setValue(value, ref m_keycihpModelType, "keychipModelType"); } }
+        string m_keychipModelType = null;
+        public string keychipModelType { get { return m_keychipModelType; } private set { setValue(value, ref m_keychipModelType, "keychipModelType"); } }
 
         string m_keychipRegion = null;
         public string KeychipRegion { get { return m_keychipRegion; } private set { setValue(value, ref m_keychipRegion, "KeychipRegion"); } }
