@@ -177,16 +177,16 @@ namespace melrirex.systemtest.usbio
             // characters (25 plus the two break characters), e.g. a 60-character name gets breaks
             // at 25 and 52.
             int width = 25;
-            int overTitle = 1;
+            int lineCount = 1;
             while (width < Name.Length)
             {
                 Name = Name.Insert(width, "\r\n");
                 width += 27;
-                ++overTitle;
+                ++lineCount;
             }
             // Pad to three lines so the fields below stay in place; names of three or more lines
             // get no padding.
-            for (int i = overTitle; i < 3; i++)
+            for (int i = lineCount; i < 3; i++)
             {
                 Name += "\r\n";
             }
@@ -215,14 +215,14 @@ namespace melrirex.systemtest.usbio
 
             // Same wrapping as the name, but padded to two lines only.
             width = 25;
-            overTitle = 1;
+            lineCount = 1;
             while (width < UniqueCommand.Length)
             {
                 UniqueCommand = UniqueCommand.Insert(width, "\r\n");
                 width += 27;
-                ++overTitle;
+                ++lineCount;
             }
-            for (int i = overTitle; i < 2; i++)
+            for (int i = lineCount; i < 2; i++)
             {
                 UniqueCommand += "\r\n";
             }
