@@ -30,8 +30,7 @@ namespace melrirex.systemtest.coin.emoney
         {
             // DataContext must hold a SolririxViewModel when the page unloads, because the as cast
             // gives null for anything else.
-            SolririxViewModel m_ViewModel = this.DataContext as SolririxViewModel;
-            m_ViewModel.release();
+            (this.DataContext as SolririxViewModel).release();
         }
 
     }
