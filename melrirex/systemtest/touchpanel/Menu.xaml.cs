@@ -64,9 +64,9 @@ namespace melrirex.systemtest.touchpanel
 			foreach (LinkButton button in m_list)
 			{
 				// The match is by reference; when none matches, the previous m_current stays.
-				if ((object)button == (object)LinkButton.LastFocused)
+				if (button == LinkButton.LastFocused)
 				{
-					if ((object)m_exit == (object)button)
+					if (m_exit == button)
 					{
 						// Exit is stored as -1 so the next load falls back to exit.
 						m_current = -1;

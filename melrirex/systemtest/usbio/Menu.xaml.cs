@@ -62,11 +62,11 @@ namespace melrirex.systemtest.usbio
 		{
 			foreach (LinkButton button in m_list)
 			{
-				// Casting to object forces a reference comparison; if no entry matches, m_current
-				// keeps its value.
-				if ((object)button == (object)LinkButton.LastFocused)
+				// LinkButton defines no ==, so this compares references; if no entry matches,
+				// m_current keeps its value.
+				if (button == LinkButton.LastFocused)
 				{
-					if ((object)m_exit == (object)button)
+					if (m_exit == button)
 					{
 						// Leaving on exit stores -1, which the next load turns back into the exit
 						// index.
