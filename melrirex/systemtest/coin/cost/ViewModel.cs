@@ -16,7 +16,7 @@ namespace melrirex.systemtest.coin.cost
 		/// Per-row name suffix, filled by setCostName and appended after the cost number by
 		/// setCostValue.
 		/// </summary>
-		private readonly string[] m_values = new string[8];
+		private readonly string[] m_names = new string[8];
 		/// <summary>
 		/// Per-row display state; setCostValue reads it to decide which rows get text, so
 		/// setCostName must run first.
@@ -439,7 +439,7 @@ namespace melrirex.systemtest.coin.cost
 					}
 					// Default label numbering is one-based, e.g. index 2 gives "  " + MESSAGE1 +
 					// "3" + MESSAGE2.
-					m_values[byIndex] = "  " + TextResource.TEST_COIN_COST_DEFAULT_MESSAGE1 + (byIndex + 1) + TextResource.TEST_COIN_COST_DEFAULT_MESSAGE2;
+					m_names[byIndex] = "  " + TextResource.TEST_COIN_COST_DEFAULT_MESSAGE1 + (byIndex + 1) + TextResource.TEST_COIN_COST_DEFAULT_MESSAGE2;
 				}
 				else if (m_manager.Data.m_coin.m_cost[byIndex].m_wszName[(byte)setting].Length != 0)
 				{
@@ -452,14 +452,14 @@ namespace melrirex.systemtest.coin.cost
 						m_states[byIndex] = STATE.Enable;
 					}
 
-					m_values[byIndex] = "  " + m_manager.Data.m_coin.m_cost[byIndex].m_wszName[(byte)setting];
+					m_names[byIndex] = "  " + m_manager.Data.m_coin.m_cost[byIndex].m_wszName[(byte)setting];
 				}
 				else
 				{
 					// A row with no name for this language while other rows do have names is
 					// hidden and gets an empty suffix.
 					m_states[byIndex] = STATE.Hidden;
-					m_values[byIndex] = "";
+					m_names[byIndex] = "";
 				}
 			}
 
@@ -484,7 +484,7 @@ namespace melrirex.systemtest.coin.cost
 				{
 					// The cost is right-aligned in two characters, e.g. 3 becomes " 3" and 12
 					// stays "12", followed by the row suffix.
-					costWork[byIndex] = $"{Config.Cost[byIndex],2}" + m_values[byIndex];
+					costWork[byIndex] = $"{Config.Cost[byIndex],2}" + m_names[byIndex];
 				}
 				else
 				{
