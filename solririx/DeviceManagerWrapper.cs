@@ -19,7 +19,7 @@ public class DeviceManagerWrapper : IDisposable
     /// </summary>
     public unsafe DeviceManagerWrapper()
     {
-        m_pDeviceManager = Module1.nr();
+        m_pDeviceManager = Module1.createDeviceManager();
     }
 
     /// <summary>
@@ -30,7 +30,7 @@ public class DeviceManagerWrapper : IDisposable
     {
         // The ushort parameter caps the delay at 65535 ms, about 65.5 seconds; 0 is passed through
         // unchanged.
-        Module1.nz(m_pDeviceManager, delayMs);
+        Module1.setSleepAfterDongleStart(m_pDeviceManager, delayMs);
     }
 
     /// <summary>
@@ -39,7 +39,7 @@ public class DeviceManagerWrapper : IDisposable
     /// <param name="delayMs">Delay in milliseconds</param>
     public unsafe void setSleepAfterDongleStop(ushort delayMs)
     {
-        Module1.oa(m_pDeviceManager, delayMs);
+        Module1.setSleepAfterDongleStop(m_pDeviceManager, delayMs);
     }
 
     /// <summary>
@@ -49,7 +49,7 @@ public class DeviceManagerWrapper : IDisposable
     /// <param name="idProduct">PID of USB device</param>
     public unsafe void addDonglePauseDevice(ushort idVendor, ushort idProduct)
     {
-        Module1.ob(m_pDeviceManager, idVendor, idProduct);
+        Module1.addDonglePauseDevice(m_pDeviceManager, idVendor, idProduct);
     }
 
     [HandleProcessCorruptedStateExceptions]

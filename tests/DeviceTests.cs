@@ -35,7 +35,7 @@ public class DeviceTests
         wrapper.addDonglePauseDevice(0x0BDA, 0x8153);
         wrapper.addDonglePauseDevice(0x1234, 0x5678);
 
-        DeviceManager* device = Module1.nr();
+        DeviceManager* device = Module1.createDeviceManager();
         Assert.Equal((1500, 250), ((int)device->m_sleepAfterStart, (int)device->m_sleepAfterStop));
         Assert.Equal(new uint[] { 0x0BDA8153, 0x12345678 }, new[] { device->m_pauseDevice[0], device->m_pauseDevice[1] }.Take(device->m_pauseDeviceCount));
     }

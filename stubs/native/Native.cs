@@ -155,7 +155,7 @@ internal static unsafe class Module1
 	public static bool BOOTSYS5_dipswSettingClient(Client* client, byte value, int timeout) { return send(timeout, "dipswSetting " + value); }
 
 	/// <summary>The cabinet's one dongle device manager.</summary>
-	public static DeviceManager* nr()
+	public static DeviceManager* createDeviceManager()
 	{
 		if (s_deviceManager == null)
 		{
@@ -165,11 +165,11 @@ internal static unsafe class Module1
 		return s_deviceManager;
 	}
 
-	public static void nz(DeviceManager* manager, ushort delayMs) { manager->m_sleepAfterStart = delayMs; }
+	public static void setSleepAfterDongleStart(DeviceManager* manager, ushort delayMs) { manager->m_sleepAfterStart = delayMs; }
 
-	public static void oa(DeviceManager* manager, ushort delayMs) { manager->m_sleepAfterStop = delayMs; }
+	public static void setSleepAfterDongleStop(DeviceManager* manager, ushort delayMs) { manager->m_sleepAfterStop = delayMs; }
 
-	public static void ob(DeviceManager* manager, ushort idVendor, ushort idProduct)
+	public static void addDonglePauseDevice(DeviceManager* manager, ushort idVendor, ushort idProduct)
 	{
 		if (manager->m_pauseDeviceCount < 32) manager->m_pauseDevice[manager->m_pauseDeviceCount++] = (uint)idVendor << 16 | idProduct;
 	}
