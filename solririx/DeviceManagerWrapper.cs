@@ -1,6 +1,4 @@
 using System;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 
 /// <summary>
 /// pAPI <c>DeviceManager</c> object wrapper.
@@ -52,8 +50,7 @@ public class DeviceManagerWrapper : IDisposable
         Module1.addDonglePauseDevice(m_pDeviceManager, idVendor, idProduct);
     }
 
-    [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    protected virtual void Dispose(bool disposing)
     {
     }
 
