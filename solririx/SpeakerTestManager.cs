@@ -53,7 +53,7 @@ namespace solririx
         private unsafe void ctrl(impl.speaker.Manager.SPEAKER_ID* id, bool bOnOff) {
             //首先检查对应的音箱设备存在否，若存在则继续播放，否则中断
             if( m_pManager != null )
-                NativeMethods.operate(m_pManager, (impl.speaker.Manager.SPEAKER_ID)(*(byte *)id), bOnOff);
+                NativeMethods.operate(m_pManager, *id, bOnOff);
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
