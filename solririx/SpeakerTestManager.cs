@@ -56,7 +56,6 @@ namespace solririx
                 NativeMethods.operate(m_pManager, *id, bOnOff);
         }
 
-        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose(bool disposing)
         {
             // Both branches only clear the pointer, so after Dispose every public method becomes a
