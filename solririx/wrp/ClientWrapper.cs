@@ -41,125 +41,125 @@ namespace solririx.wrp
 		/// </summary>
 		public unsafe bool sendExitCommand(int timeout)
 		{
-			return Module1.BOOTSYS5_exitClient((Client*)m_pClient, timeout);
+			return Module1.BOOTSYS5_exitClient(m_pClient, timeout);
 		}
 		public unsafe bool sendExitCommand()
 		{
 			// Default timeouts differ per command: 6 here and for clock and network-test clear, 10
 			// for uninstall and formatting, 3 for credit setting, 150 for network-test start, and
 			// 5 for credit clear and touch panel, 6 for network and DIP switch setting.
-			return Module1.BOOTSYS5_exitClient((Client*)m_pClient, 6);
+			return Module1.BOOTSYS5_exitClient(m_pClient, 6);
 		}
 
 		public unsafe bool sendClockSettingCommand(long time, int timeout)
 		{
-			return Module1.BOOTSYS5_clockSettingClient((Client*)m_pClient, time, timeout);
+			return Module1.BOOTSYS5_clockSettingClient(m_pClient, time, timeout);
 		}
 		public unsafe bool sendClockSettingCommand(long time)
 		{
-			return Module1.BOOTSYS5_clockSettingClient((Client*)m_pClient, time, 6);
+			return Module1.BOOTSYS5_clockSettingClient(m_pClient, time, 6);
 		}
 
 		// Uninstallation 
 		public unsafe bool sendUninstallCommand(int timeout)
 		{
-			return Module1.BOOTSYS5_uninstallClient((Client*)m_pClient, timeout);
+			return Module1.BOOTSYS5_uninstallClient(m_pClient, timeout);
 		}
 		public unsafe bool sendUninstallCommand()
 		{
-			return Module1.BOOTSYS5_uninstallClient((Client*)m_pClient, 10);
+			return Module1.BOOTSYS5_uninstallClient(m_pClient, 10);
 		}
 
 		public unsafe bool sendCreditSettingCommand(SettingParam config, int timeout)
 		{
-			return  Module1.BOOTSYS5_creditSettingClient((Client*)m_pClient, config.convert(), timeout);
+			return  Module1.BOOTSYS5_creditSettingClient(m_pClient, config.convert(), timeout);
 		}
 		public unsafe bool sendCreditSettingCommand(SettingParam config)
 		{
-			return  Module1.BOOTSYS5_creditSettingClient((Client*)m_pClient, config.convert(), 3);
+			return  Module1.BOOTSYS5_creditSettingClient(m_pClient, config.convert(), 3);
 		}
 
 		public unsafe bool sendNetworkTestStartCommand(int timeout)
 		{
-			return Module1.BOOTSYS5_networkTestStartClient((Client*)m_pClient, timeout);
+			return Module1.BOOTSYS5_networkTestStartClient(m_pClient, timeout);
 		}
 		public unsafe bool sendNetworkTestStartCommand()
 		{
-			return Module1.BOOTSYS5_networkTestStartClient((Client*)m_pClient, 150);
+			return Module1.BOOTSYS5_networkTestStartClient(m_pClient, 150);
 		}
 
 		public unsafe bool sendNetworkTestClearCommand(int timeout)
 		{
-			return Module1.BOOTSYS5_networkTestClearClient((Client*)m_pClient, timeout);
+			return Module1.BOOTSYS5_networkTestClearClient(m_pClient, timeout);
 		}
 		public unsafe bool sendNetworkTestClearCommand()
 		{
-			return Module1.BOOTSYS5_networkTestClearClient((Client*)m_pClient, 6);
+			return Module1.BOOTSYS5_networkTestClearClient(m_pClient, 6);
 		}
 
 		// Main Storage formatting
 		public unsafe bool sendMainStorageFormatCommand(int timeout)
 		{
-			return Module1.BOOTSYS5_mainStorageFormatClient((Client*)m_pClient, timeout);
+			return Module1.BOOTSYS5_mainStorageFormatClient(m_pClient, timeout);
 		}
 		public unsafe bool sendMainStorageFormatCommand()
 		{
-			return Module1.BOOTSYS5_mainStorageFormatClient((Client*)m_pClient, 10);
+			return Module1.BOOTSYS5_mainStorageFormatClient(m_pClient, 10);
 		}
 
 		// Sub Storage formatting
 		public unsafe bool sendSubStorageFormatCommand(int timeout)
 		{
-			return Module1.BOOTSYS5_subStorageFormatClient((Client*)m_pClient, timeout);
+			return Module1.BOOTSYS5_subStorageFormatClient(m_pClient, timeout);
 		}
 		public unsafe bool sendSubStorageFormatCommand()
 		{
-			return Module1.BOOTSYS5_subStorageFormatClient((Client*)m_pClient, 10);
+			return Module1.BOOTSYS5_subStorageFormatClient(m_pClient, 10);
 		}
 
 		public unsafe bool sendCreditClearCommand(int timeout)
 		{
-			return Module1.BOOTSYS5_creditClearClient((Client*)m_pClient, timeout);
+			return Module1.BOOTSYS5_creditClearClient(m_pClient, timeout);
 		}
 		public unsafe bool sendCreditClearCommand()
 		{
-			return Module1.BOOTSYS5_creditClearClient((Client*)m_pClient, 5);
+			return Module1.BOOTSYS5_creditClearClient(m_pClient, 5);
 		}
 
 		public unsafe bool sendSaveTouchPanelCalibrationCommand(int timeout)
 		{
-			return Module1.BOOTSYS5_saveTouchPanelCalibrationClient((Client*)m_pClient, timeout);
+			return Module1.BOOTSYS5_saveTouchPanelCalibrationClient(m_pClient, timeout);
 		}
 		public unsafe bool sendSaveTouchPanelCalibrationCommand()
 		{
-			return Module1.BOOTSYS5_saveTouchPanelCalibrationClient((Client*)m_pClient, 5);
+			return Module1.BOOTSYS5_saveTouchPanelCalibrationClient(m_pClient, 5);
 		}
 
 		public unsafe bool sendClearTouchPanelCalibrationCommand(int timeout)
 		{
-			return Module1.BOOTSYS5_clearTouchPanelCalibrationClient((Client*)m_pClient, timeout);
+			return Module1.BOOTSYS5_clearTouchPanelCalibrationClient(m_pClient, timeout);
 		}
 		public unsafe bool sendClearTouchPanelCalibrationCommand()
 		{
-			return Module1.BOOTSYS5_clearTouchPanelCalibrationClient((Client*)m_pClient, 5);
+			return Module1.BOOTSYS5_clearTouchPanelCalibrationClient(m_pClient, 5);
 		}
 
 		public unsafe bool sendChangeNetworkSetting(cli.network.SettingParam param, int timeout)
 		{
-			return Module1.BOOTSYS5_networkSettingClient((Client*)m_pClient, param.ipAddress, param.subnetMask, param.gateway, param.primaryDns, param.secondaryDns, param.bMainEth, param.bDhcpEnable, timeout);
+			return Module1.BOOTSYS5_networkSettingClient(m_pClient, param.ipAddress, param.subnetMask, param.gateway, param.primaryDns, param.secondaryDns, param.bMainEth, param.bDhcpEnable, timeout);
 		}
 		public unsafe bool sendChangeNetworkSetting(cli.network.SettingParam param)
 		{
-			return Module1.BOOTSYS5_networkSettingClient((Client*)m_pClient, param.ipAddress, param.subnetMask, param.gateway, param.primaryDns, param.secondaryDns, param.bMainEth, param.bDhcpEnable, 6);
+			return Module1.BOOTSYS5_networkSettingClient(m_pClient, param.ipAddress, param.subnetMask, param.gateway, param.primaryDns, param.secondaryDns, param.bMainEth, param.bDhcpEnable, 6);
 		}
 
 		public unsafe bool sendDipswSettingCommand(cli.dipsw.SettingParam param, int timeout)
 		{
-			return Module1.BOOTSYS5_dipswSettingClient((Client*)m_pClient, param.value, timeout);
+			return Module1.BOOTSYS5_dipswSettingClient(m_pClient, param.value, timeout);
 		}
 		public unsafe bool sendDipswSettingCommand(cli.dipsw.SettingParam param)
 		{
-			return Module1.BOOTSYS5_dipswSettingClient((Client*)m_pClient, param.value, 6);
+			return Module1.BOOTSYS5_dipswSettingClient(m_pClient, param.value, 6);
 		}
 
 	}
