@@ -19,7 +19,7 @@ namespace solririx.wrp.cli.credit
             m_serviceType   = new CreditServiceType();
             m_operation     = new CreditOperation();
 
-            m_coinRate      = new byte[2];
+            m_coinRate      = new byte[CHUTE_SIZE];
             m_bonusAdder    = 0;
             m_creditRate    = 0;
 
@@ -30,7 +30,7 @@ namespace solririx.wrp.cli.credit
             // Allocated with the native new, so it must be freed with the native delete in _Dtor,
             // not by the GC.
             m_pRefData = (AM_CREDIT_CONFIG*)Module1.@new((ulong)sizeof(AM_CREDIT_CONFIG));
-            for (i = 0; i < 2; i++)
+            for (i = 0; i < CHUTE_SIZE; i++)
             {
                 m_coinRate[i] = 0;
             }
@@ -57,7 +57,7 @@ namespace solririx.wrp.cli.credit
             m_pRefData->chuteType   = m_chuteType.convert();
             m_pRefData->serviceType = m_serviceType.convert();
             m_pRefData->operation   = m_operation.convert();
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < CHUTE_SIZE; i++)
             {
                 m_pRefData->coinRate[i] = m_coinRate[i];
             }
