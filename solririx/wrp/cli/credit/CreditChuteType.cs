@@ -74,10 +74,10 @@ namespace solririx.wrp.cli.credit
             switch(type)
             {
                 case CreditChuteType.TYPE.INDIVIDUAL:
-                    ret = (byte)0x01;
+                    ret = 0x01;
                     break;
                 default:
-                    ret = (byte)0x00;
+                    ret = 0x00;
                     break;
             }
             return ret;

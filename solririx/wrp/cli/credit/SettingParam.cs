@@ -43,7 +43,7 @@ namespace solririx.wrp.cli.credit
 
         unsafe private void _Dtor()
         {
-            Module1.delete((void*)m_pRefData);
+            Module1.delete(m_pRefData);
             // Cleared so that a second Dispose passes null to delete rather than the freed
             // address.
             m_pRefData = null;
