@@ -36,6 +36,8 @@ public static class Daemon
         // Polls less often than the App's 16 ms, to keep the tests light on a busy machine.
         manager.Interval = 50;
         Assert.True(WaitFor(() => manager.DisplayData.m_bAcquired && manager.InputAssignData.m_bAcquired));
+        // A press of the test before ends 300 ms after it is seen: let its release pass first.
+        Assert.True(WaitFor(() => manager.UsbIoData.m_now[0].m_systemSwitch == 0 && manager.UsbIoData.m_now[0].m_playerSwitch.All(s => s == 0)));
         return manager;
     }
 
