@@ -276,7 +276,7 @@ namespace solririx.share
 		/// <summary>
 		/// Frees the copy of the shared data. m_data is left to whoever holds it.
 		/// </summary>
-		private unsafe void precept___dtor_reserve()
+		private unsafe void _finalize()
 		{
 			Wrapper.delete(m_pAccessor);
 			m_pAccessor = null;

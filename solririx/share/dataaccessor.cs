@@ -84,12 +84,12 @@ namespace solririx.share
 			while (num < 8);
 		}
 
-		private void precept___dtor()
+		private void _dtor()
 		{
-			precept___dtor_reserve();
+			_finalize();
 		}
 
-		private unsafe void precept___dtor_reserve()
+		private unsafe void _finalize()
 		{
 			// Both Dispose branches end here. Clearing the pointer means a repeated call passes
 			// null instead of the already freed address.
@@ -219,7 +219,7 @@ namespace solririx.share
 		}
 
 		/// <summary>
-		/// Both branches reach precept___dtor_reserve, so the native block is freed whether or not
+		/// Both branches reach _finalize, so the native block is freed whether or not
 		/// disposing is true.
 		/// </summary>
 		~CoinAssignmentsRangeRestriction()
@@ -232,11 +232,11 @@ namespace solririx.share
 		{
 			if (disposing)
 			{
-				precept___dtor();
+				_dtor();
 			}
 			else
 			{
-				precept___dtor_reserve();
+				_finalize();
 			}
 		}
 
@@ -271,12 +271,12 @@ namespace solririx.share
 			this.m_pRefData = (DATA.TOUCH_PANEL*)Wrapper.@new(264uL);
 		}
 
-		private void precept___dtor()
+		private void _dtor()
 		{
-			precept___dtor_reserve();
+			_finalize();
 		}
 
-		private unsafe void precept___dtor_reserve()
+		private unsafe void _finalize()
 		{
 			Wrapper.delete(m_pRefData);
 			m_pRefData = null;
@@ -324,11 +324,11 @@ namespace solririx.share
 		{
 			if (disposing)
 			{
-				precept___dtor();
+				_dtor();
 			}
 			else
 			{
-				precept___dtor_reserve();
+				_finalize();
 			}
 		}
 
@@ -362,12 +362,12 @@ namespace solririx.share
 			this.m_pRefData = (DATA.DISPLAY*)Wrapper.@new(16uL);
 		}
 
-		private void precept___dtor()
+		private void _dtor()
 		{
-			precept___dtor_reserve();
+			_finalize();
 		}
 
-		private unsafe void precept___dtor_reserve()
+		private unsafe void _finalize()
 		{
 			Wrapper.delete(m_pRefData);
 			m_pRefData = null;
@@ -396,11 +396,11 @@ namespace solririx.share
 		{
 			if (disposing)
 			{
-				precept___dtor();
+				_dtor();
 			}
 			else
 			{
-				precept___dtor_reserve();
+				_finalize();
 			}
 		}
 
@@ -425,12 +425,12 @@ namespace solririx.share
 			this.m_pRefData = (DATA.INPUT_ASSIGN.BOARDID.CONFIGURATION*)Wrapper.@new(16uL);
 		}
 
-		private void precept___dtor()
+		private void _dtor()
 		{
-			precept___dtor_reserve();
+			_finalize();
 		}
 
-		private unsafe void precept___dtor_reserve()
+		private unsafe void _finalize()
 		{
 			Wrapper.delete(m_pRefData);
 			m_pRefData = null;
@@ -459,11 +459,11 @@ namespace solririx.share
 		{
 			if (disposing)
 			{
-				precept___dtor();
+				_dtor();
 			}
 			else
 			{
-				precept___dtor_reserve();
+				_finalize();
 			}
 		}
 
@@ -493,16 +493,16 @@ namespace solririx.share
 		{
 		}
 
-		private void precept___dtor()
+		private void _dtor()
 		{
-			precept___dtor_reserve();
+			_finalize();
 		}
 
 		/// <summary>
 		/// This frees only this object's 64-byte block. m_up, m_down, m_left and m_right each hold
 		/// a separate native block that only their own Dispose releases.
 		/// </summary>
-		private unsafe void precept___dtor_reserve()
+		private unsafe void _finalize()
 		{
 			Wrapper.delete(m_pRefData);
 			m_pRefData = null;
@@ -532,11 +532,11 @@ namespace solririx.share
 		{
 			if (disposing)
 			{
-				precept___dtor();
+				_dtor();
 			}
 			else
 			{
-				precept___dtor_reserve();
+				_finalize();
 			}
 		}
 
@@ -574,16 +574,16 @@ namespace solririx.share
 			while (num < 16);
 		}
 
-		private void precept___dtor()
+		private void _dtor()
 		{
-			precept___dtor_reserve();
+			_finalize();
 		}
 
 		/// <summary>
 		/// The InputSetting objects in m_boardId are not disposed here, so their blocks are
 		/// released only by their own Dispose.
 		/// </summary>
-		private unsafe void precept___dtor_reserve()
+		private unsafe void _finalize()
 		{
 			Wrapper.delete(m_pRefData);
 			m_pRefData = null;
@@ -631,11 +631,11 @@ namespace solririx.share
 		{
 			if (disposing)
 			{
-				precept___dtor();
+				_dtor();
 			}
 			else
 			{
-				precept___dtor_reserve();
+				_finalize();
 			}
 		}
 
@@ -691,16 +691,16 @@ namespace solririx.share
 		{
 		}
 
-		private void precept___dtor()
+		private void _dtor()
 		{
-			precept___dtor_reserve();
+			_finalize();
 		}
 
 		/// <summary>
 		/// This frees only the 37840-byte block. Each member wrapper owns its own native block, and
 		/// disposing DataWrapper does not dispose them.
 		/// </summary>
-		private unsafe void precept___dtor_reserve()
+		private unsafe void _finalize()
 		{
 			Wrapper.delete(m_pRefData);
 			m_pRefData = null;
@@ -738,11 +738,11 @@ namespace solririx.share
 		{
 			if (disposing)
 			{
-				precept___dtor();
+				_dtor();
 			}
 			else
 			{
-				precept___dtor_reserve();
+				_finalize();
 			}
 		}
 
@@ -758,9 +758,9 @@ namespace solririx.share
 
 		private unsafe DataAccessor* m_pAccessor;
 
-		private void precept___dtor()
+		private void _dtor()
 		{
-			precept___dtor_reserve();
+			_finalize();
 		}
 
 		~DataAccessorWrapper()
@@ -773,11 +773,11 @@ namespace solririx.share
 		{
 			if (disposing)
 			{
-				precept___dtor();
+				_dtor();
 			}
 			else
 			{
-				precept___dtor_reserve();
+				_finalize();
 			}
 		}
 
@@ -797,12 +797,12 @@ namespace solririx.share
 			*m_pManager = default(Manager);
 		}
 
-		private void precept___dtor()
+		private void _dtor()
 		{
-			precept___dtor_reserve();
+			_finalize();
 		}
 
-		private unsafe void precept___dtor_reserve()
+		private unsafe void _finalize()
 		{
 			// Shutdown runs before delete because it needs the manager object still allocated. The
 			// null check means a repeated dispose only resets the pointer and never shuts down or
@@ -853,11 +853,11 @@ namespace solririx.share
 		{
 			if (disposing)
 			{
-				precept___dtor();
+				_dtor();
 			}
 			else
 			{
-				precept___dtor_reserve();
+				_finalize();
 			}
 		}
 
