@@ -1,11 +1,17 @@
 using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 
 using static DATA;
 
 namespace solririx.share
 {
-	public partial class DataAccessorWrapper
+	public class DataAccessorWrapper : IDisposable
 	{
+		public DataWrapper m_data;
+
+		private unsafe DataAccessor* m_pAccessor;
+
 		/// <summary>
 		/// Takes a consistent copy of the shared data at handle (the native Manager's first field)
 		/// and fills a new DataWrapper from it, every public field of every member, so the Manager
@@ -273,6 +279,11 @@ namespace solririx.share
 			to.m_logicInversion = from->logicInversion;
 		}
 
+		private void _dtor()
+		{
+			_finalize();
+		}
+
 		/// <summary>
 		/// Frees the copy of the shared data. m_data is left to whoever holds it.
 		/// </summary>
@@ -280,6 +291,30 @@ namespace solririx.share
 		{
 			Wrapper.delete(m_pAccessor);
 			m_pAccessor = null;
+		}
+
+		~DataAccessorWrapper()
+		{
+			Dispose(false);
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				_dtor();
+			}
+			else
+			{
+				_finalize();
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(disposing: true);
+			GC.SuppressFinalize(this);
 		}
 	}
 }
