@@ -60,7 +60,7 @@ namespace solririx.share {
         public static bool operator !=(Clock v1, Clock v2)
         {
             return
-             (v1.m_bConfigurable == v2.m_bConfigurable) == (0 != 0);
+             (v1.m_bConfigurable != v2.m_bConfigurable);
         }
 
         ~Clock()
@@ -71,7 +71,7 @@ namespace solririx.share {
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if ((disposing) != (0 != 0))
+            if (disposing)
             {
                 _dtor();
             }
@@ -81,9 +81,9 @@ namespace solririx.share {
             }
         }
 
-        new public void Dispose()
+        public void Dispose()
         {
-            Dispose((0 == 0));
+            Dispose(true);
             GC.SuppressFinalize(this);
         }
 

@@ -128,18 +128,18 @@ namespace solririx.share
 
             if ((n) != (v2.Length))
             {
-                return (0 != 0);
+                return false;
             }
 
             for (int i = 0; i < n; i++)
             {
                 if ((v1[i]) != (v2[i]))
                 {
-                    return (0 != 0);
+                    return false;
                 }
             }
 
-            return (0 == 0);
+            return true;
         }
 
         ~CreditConfig()
@@ -151,7 +151,7 @@ namespace solririx.share
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Both branches release the same native buffer.
-            if ((disposing) != (0 != 0))
+            if (disposing)
             {
                 _dtor();
             }
@@ -161,9 +161,9 @@ namespace solririx.share
             }
         }
 
-        new public void Dispose()
+        public void Dispose()
         {
-            Dispose((0 == 0));
+            Dispose(true);
             GC.SuppressFinalize(this);
         }
 

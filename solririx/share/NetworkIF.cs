@@ -83,7 +83,7 @@ namespace solririx.share {
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Both branches free the same native buffer.
-            if ((disposing) != (0 != 0))
+            if (disposing)
             {
                 _dtor();
             }
@@ -93,9 +93,9 @@ namespace solririx.share {
             }
         }
 
-        new public void Dispose()
+        public void Dispose()
         {
-            Dispose((0 == 0));
+            Dispose(true);
             GC.SuppressFinalize(this);
         }
 

@@ -125,18 +125,18 @@ namespace solririx.share
 
             if ((n) != (v2.Length))
             {
-                return (0 != 0);
+                return false;
             }
 
             for (int i = 0; i < n; i++)
             {
                 if ((v1[i]) != (v2[i]))
                 {
-                    return (0 != 0);
+                    return false;
                 }
             }
 
-            return (0 == 0);
+            return true;
         }
 
         ~NodeInfo()
@@ -148,7 +148,7 @@ namespace solririx.share
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The disposing and finalizing paths free the same native buffer.
-            if ((disposing) != (0 != 0))
+            if (disposing)
             {
                 _dtor();
             }
@@ -158,9 +158,9 @@ namespace solririx.share
             }
         }
 
-        new public void Dispose()
+        public void Dispose()
         {
-            Dispose((0 == 0));
+            Dispose(true);
             GC.SuppressFinalize(this);
         }
 

@@ -41,7 +41,7 @@ namespace solririx.share {
 
             m_storageInfoStatus = new StorageInfoStatus();
 
-            m_bSubstorage = (0 != 0);
+            m_bSubstorage = false;
 
             m_pRefData = (DATA.STORAGE_INFO*)Module1.@new(16784ul);
 
@@ -112,18 +112,18 @@ namespace solririx.share {
 
             if ((n) != (v2.Length))
             {
-                return (0 != 0);
+                return false;
             }
 
             for (int i = 0; i < v1.Length; i++)
             {
                 if ((v1[i]) != (v2[i]))
                 {
-                    return (0 != 0);
+                    return false;
                 }
             }
 
-            return (0 == 0);
+            return true;
         }
 
         ~StorageInfo()
@@ -135,7 +135,7 @@ namespace solririx.share {
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Both branches release the same native buffer.
-            if ((disposing) != (0 != 0))
+            if (disposing)
             {
                 _dtor();
             }
@@ -145,9 +145,9 @@ namespace solririx.share {
             }
         }
 
-        new public void Dispose()
+        public void Dispose()
         {
-            Dispose((0 == 0));
+            Dispose(true);
             GC.SuppressFinalize(this);
         }
 

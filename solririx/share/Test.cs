@@ -31,13 +31,13 @@ namespace solririx.share
         public unsafe Test()
         {
 
-            m_bViewLinkup = (0 != 0);
+            m_bViewLinkup = false;
 
-            m_bViewLoopBack = (0 != 0);
+            m_bViewLoopBack = false;
 
-            m_bViewDhcp = (0 != 0);
+            m_bViewDhcp = false;
 
-            m_bViewGateway = (0 != 0);
+            m_bViewGateway = false;
 
             // Each instance gets its own progress objects, so no two Test objects share one.
             m_linkUp = new NetworkTestProgress();
@@ -97,7 +97,7 @@ namespace solririx.share
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Both branches release the same native buffer.
-            if ((disposing) != (0 != 0))
+            if (disposing)
             {
                 _dtor();
             }
@@ -107,9 +107,9 @@ namespace solririx.share
             }
         }
 
-        new public void Dispose()
+        public void Dispose()
         {
-            Dispose((0 == 0));
+            Dispose(true);
             GC.SuppressFinalize(this);
         }
 

@@ -28,7 +28,7 @@ namespace solririx.share
 
             m_nodeCount = 0;
 
-            m_bDetecting = (0 != 0);
+            m_bDetecting = false;
 
             m_nodeInfo = new NodeInfo[NODE_SIZE];
 
@@ -90,18 +90,18 @@ namespace solririx.share
 
             if ((n) != (v2.Length))
             {
-                return (0 != 0);
+                return false;
             }
 
             for (int i = 0; i < v1.Length; i++)
             {
                 if ((v1[i]) != (v2[i]))
                 {
-                    return (0 != 0);
+                    return false;
                 }
             }
 
-            return (0 == 0);
+            return true;
         }
 
         /// <summary>
@@ -113,18 +113,18 @@ namespace solririx.share
 
             if ((n) != (v2.Length))
             {
-                return (0 != 0);
+                return false;
             }
 
             for (int i = 0; i < v1.Length; i++)
             {
                 if ((v1[i]) != (v2[i]))
                 {
-                    return (0 != 0);
+                    return false;
                 }
             }
 
-            return (0 == 0);
+            return true;
         }
 
         ~UsbIo()
@@ -135,7 +135,7 @@ namespace solririx.share
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if ((disposing) != (0 != 0))
+            if (disposing)
             {
                 _dtor();
             }
@@ -145,9 +145,9 @@ namespace solririx.share
             }
         }
 
-        new public void Dispose()
+        public void Dispose()
         {
-            Dispose((0 == 0));
+            Dispose(true);
             GC.SuppressFinalize(this);
         }
 
