@@ -45,8 +45,7 @@ namespace solririx.share
 
             m_operation = new CreditOperation();
 
-            // Always two entries, whatever CHUTE_SIZE holds.
-            m_coinRate = new byte[2];
+            m_coinRate = new byte[CHUTE_SIZE];
 
             m_bonusAdder = 0;
 
@@ -61,12 +60,12 @@ namespace solririx.share
             {
                 int i = 0;
 
-                // Safe without a guard only because the length is fixed at two.
+                // Safe without a guard only because CHUTE_SIZE is at least 1.
                 do
                 {
                     m_coinRate[i] = 0;
                     ++i;
-                } while (i < 2);
+                } while (i < CHUTE_SIZE);
             }
             {
                 int i = 0;

@@ -57,7 +57,7 @@ namespace solririx.share
 			si.m_graphics.m_deviceId = s->graphics.deviceId;
 			si.m_graphics.m_wszBiosVersion = DATA.get(s->graphics.wszBiosVersion, 20);
 			si.m_graphics.m_bAcquired = s->graphics.bAcquired;
-			for (int i = 0; i < 15; i++)
+			for (int i = 0; i < ErrorLog.SIZE; i++)
 			{
 				SYSTEM_INFO.ERROR_LOG.LOG* e = (SYSTEM_INFO.ERROR_LOG.LOG*)&s->errorLog.log + i;
 				Log l = si.m_errorLog.m_log[i];

@@ -140,7 +140,7 @@ namespace solririx.share {
 	/// </summary>
 	public unsafe class ErrorLog : IDisposable {
 		public unsafe ErrorLog() {
-			m_log = new Log[15];
+			m_log = new Log[SIZE];
 			m_bAcquired = false;
 			m_pRefData = (SYSTEM_INFO.ERROR_LOG*)NativeHeap.new_(248uL);
 			uint num = 0u;
@@ -148,7 +148,7 @@ namespace solririx.share {
 			do {
 				m_log[num] = new Log();
 				num += 1u;
-			} while (num < 15u);
+			} while (num < SIZE);
 		}
 
         ~ErrorLog()
@@ -202,8 +202,7 @@ namespace solririx.share {
 		public Log[] m_log;
 		public bool m_bAcquired;
 		/// <summary>
-		/// Entry count. The constructor uses the literal 15, so changing this field does not resize
-		/// m_log.
+		/// Entry count.
 		/// </summary>
 		public static uint SIZE = 15u;
 		private SYSTEM_INFO.ERROR_LOG* m_pRefData;
