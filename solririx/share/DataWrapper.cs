@@ -73,12 +73,11 @@ namespace solririx.share
 			this.m_coinAmountType = new COIN_AMOUNT_TYPE[2];
 			this.m_pRefData = (DATA.COIN_ASSIGNMENTS_RANGE_RESTRICTION*)Wrapper.@new(840uL);
 			uint num = 0u;
-			byte[][] cost = this.m_cost;
 			// A do-while is safe because the row count is the constant 8, filling rows 0 through
 			// 7.
 			do
 			{
-				cost[(int)num] = new byte[99];
+				this.m_cost[num] = new byte[99];
 				num += 1u;
 			}
 			while (num < 8);
@@ -146,16 +145,15 @@ namespace solririx.share
 			}
 			for (int i = 0; i < num; i++)
 			{
-				byte[] array = v1[i];
-				int num2 = array.Length;
-				byte[] array2 = v2[i];
-				if (num2 != array2.Length)
+				byte[] row1 = v1[i];
+				byte[] row2 = v2[i];
+				if (row1.Length != row2.Length)
 				{
 					return false;
 				}
-				for (int j = 0; j < num2; j++)
+				for (int j = 0; j < row1.Length; j++)
 				{
-					if (array[j] != array2[j])
+					if (row1[j] != row2[j])
 					{
 						return false;
 					}
@@ -568,7 +566,7 @@ namespace solririx.share
 			uint num = 0u;
 			do
 			{
-				this.m_boardId[(int)num] = new InputSetting();
+				this.m_boardId[num] = new InputSetting();
 				num += 1u;
 			}
 			while (num < 16);
@@ -713,8 +711,7 @@ namespace solririx.share
 			// mismatch. A null member throws.
 			if (v1.m_sequencer == v2.m_sequencer && v1.m_systemInfo == v2.m_systemInfo && v1.m_storageInfo == v2.m_storageInfo && v1.m_usbIo == v2.m_usbIo)
 			{
-				bool bConfigurable = v1.m_clock.m_bConfigurable;
-				if (bConfigurable == v2.m_clock.m_bConfigurable && bConfigurable == v2.m_clock.m_bConfigurable && v1.m_coin == v2.m_coin && v1.m_network == v2.m_network && v1.m_wlanIcon == v2.m_wlanIcon && v1.m_wlanAdapter == v2.m_wlanAdapter && v1.m_wlanRouter == v2.m_wlanRouter && v1.m_mobileRouter == v2.m_mobileRouter && v1.m_systemTestMenu == v2.m_systemTestMenu && v1.m_license == v2.m_license && v1.m_systemConfiguration == v2.m_systemConfiguration && v1.m_creditClear == v2.m_creditClear && v1.m_coinAssignmentsRangeRestriction == v2.m_coinAssignmentsRangeRestriction && v1.m_touchPanel == v2.m_touchPanel && v1.m_display == v2.m_display && v1.m_inputAssign == v2.m_inputAssign)
+				if (v1.m_clock == v2.m_clock && v1.m_coin == v2.m_coin && v1.m_network == v2.m_network && v1.m_wlanIcon == v2.m_wlanIcon && v1.m_wlanAdapter == v2.m_wlanAdapter && v1.m_wlanRouter == v2.m_wlanRouter && v1.m_mobileRouter == v2.m_mobileRouter && v1.m_systemTestMenu == v2.m_systemTestMenu && v1.m_license == v2.m_license && v1.m_systemConfiguration == v2.m_systemConfiguration && v1.m_creditClear == v2.m_creditClear && v1.m_coinAssignmentsRangeRestriction == v2.m_coinAssignmentsRangeRestriction && v1.m_touchPanel == v2.m_touchPanel && v1.m_display == v2.m_display && v1.m_inputAssign == v2.m_inputAssign)
 				{
 					return true;
 				}

@@ -71,9 +71,8 @@ namespace solririx.share {
 			m_pRefData = (SYSTEM_INFO.ERROR_LOG.LOG*)NativeHeap.new_(16uL);
 			// This loop zeroes bytes that new byte[4] has already zeroed.
 			uint num = 0u;
-			byte[] gameId = m_gameId;
 			do {
-				gameId[num] = 0;
+				m_gameId[num] = 0;
 				num += 1u;
 			} while (num < 4u);
 		}
@@ -190,8 +189,7 @@ namespace solririx.share {
 			int num = v1.Length;
 			if (num == v2.Length) {
 				for (int num2 = 0; num2 < num; num2++) {
-					Log log = v2[num2];
-					if (v1[num2] != log) {
+					if (v1[num2] != v2[num2]) {
 						return false;
 					}
 				}

@@ -19,9 +19,8 @@ namespace solririx.share {
 			m_pRefData = (SYSTEM_INFO.KEYCHIP*)NativeHeap.new_(144uL);
 			// This loop zeroes the four game ID bytes, which new byte[4] has already set to zero.
 			uint num = 0u;
-			byte[] gameId = m_gameId;
 			do {
-				gameId[num] = 0;
+				m_gameId[num] = 0;
 				num += 1u;
 			} while (num < 4u);
 		}
