@@ -72,15 +72,15 @@ namespace solririx.share
 			this.m_cost = new byte[8][];
 			this.m_coinAmountType = new COIN_AMOUNT_TYPE[2];
 			this.m_pRefData = (DATA.COIN_ASSIGNMENTS_RANGE_RESTRICTION*)Wrapper.@new(840uL);
-			uint num = 0u;
+			uint i = 0u;
 			// A do-while is safe because the row count is the constant 8, filling rows 0 through
 			// 7.
 			do
 			{
-				this.m_cost[num] = new byte[99];
-				num += 1u;
+				this.m_cost[i] = new byte[99];
+				i += 1u;
 			}
-			while (num < 8);
+			while (i < 8);
 		}
 
 		private void _dtor()
@@ -116,12 +116,12 @@ namespace solririx.share
 		{
 			// Lengths are checked first so the loop never indexes past the end of v2. Two empty
 			// arrays compare equal, and a null array throws.
-			int num = v1.Length;
-			if (num != v2.Length)
+			int size = v1.Length;
+			if (size != v2.Length)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < size; i++)
 			{
 				if (v1[i] != v2[i])
 				{
@@ -138,12 +138,12 @@ namespace solririx.share
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool isEqual(byte[][] v1, byte[][] v2)
 		{
-			int num = v1.Length;
-			if (num != v2.Length)
+			int size = v1.Length;
+			if (size != v2.Length)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < size; i++)
 			{
 				byte[] row1 = v1[i];
 				byte[] row2 = v2[i];
@@ -165,12 +165,12 @@ namespace solririx.share
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool isEqual(byte[] v1, byte[] v2)
 		{
-			int num = v1.Length;
-			if (num != v2.Length)
+			int size = v1.Length;
+			if (size != v2.Length)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < size; i++)
 			{
 				if (v1[i] != v2[i])
 				{
@@ -183,12 +183,12 @@ namespace solririx.share
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool isEqual(SERVICE_TYPE[] v1, SERVICE_TYPE[] v2)
 		{
-			int num = v1.Length;
-			if (num != v2.Length)
+			int size = v1.Length;
+			if (size != v2.Length)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < size; i++)
 			{
 				if (v1[i] != v2[i])
 				{
@@ -201,12 +201,12 @@ namespace solririx.share
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool isEqual(COIN_CHUTE_TYPE[] v1, COIN_CHUTE_TYPE[] v2)
 		{
-			int num = v1.Length;
-			if (num != v2.Length)
+			int size = v1.Length;
+			if (size != v2.Length)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < size; i++)
 			{
 				if (v1[i] != v2[i])
 				{
@@ -297,12 +297,12 @@ namespace solririx.share
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool isEqual(ushort[] v1, ushort[] v2)
 		{
-			int num = v1.Length;
-			if (num != v2.Length)
+			int size = v1.Length;
+			if (size != v2.Length)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < size; i++)
 			{
 				if (v1[i] != v2[i])
 				{
@@ -563,13 +563,13 @@ namespace solririx.share
 			this.m_pRefData = (DATA.INPUT_ASSIGN*)Wrapper.@new(1040uL);
 			// Every board slot is filled, which the equality helpers rely on because InputSetting
 			// == dereferences both sides.
-			uint num = 0u;
+			uint i = 0u;
 			do
 			{
-				this.m_boardId[num] = new InputSetting();
-				num += 1u;
+				this.m_boardId[i] = new InputSetting();
+				i += 1u;
 			}
-			while (num < 16);
+			while (i < 16);
 		}
 
 		private void _dtor()
@@ -602,12 +602,12 @@ namespace solririx.share
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool isEqual(InputSetting[] v1, InputSetting[] v2)
 		{
-			int num = v1.Length;
-			if (num != v2.Length)
+			int size = v1.Length;
+			if (size != v2.Length)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < size; i++)
 			{
 				// Boards are matched by slot, so identical settings stored in different slots
 				// compare unequal.

@@ -70,11 +70,11 @@ namespace solririx.share {
 			m_error = 0;
 			m_pRefData = (SYSTEM_INFO.ERROR_LOG.LOG*)NativeHeap.new_(16uL);
 			// This loop zeroes bytes that new byte[4] has already zeroed.
-			uint num = 0u;
+			uint i = 0u;
 			do {
-				m_gameId[num] = 0;
-				num += 1u;
-			} while (num < 4u);
+				m_gameId[i] = 0;
+				i += 1u;
+			} while (i < 4u);
 		}
 
         ~Log()
@@ -111,10 +111,10 @@ namespace solririx.share {
 		public static unsafe bool operator== (Log v1, Log v2) { return v1.m_timeStamp == v2.m_timeStamp && isEqual(v1.m_gameId, v2.m_gameId) && v1.m_error == v2.m_error; }
 		public static unsafe bool operator!= (Log v1, Log v2) { return !(v1 == v2); }
 		public static unsafe bool isEqual(byte[] v1, byte[] v2) {
-			int num = v1.Length;
-			if (num == v2.Length) {
-				for (int num2 = 0; num2 < num; num2++) {
-					if (v1[num2] != v2[num2]) {
+			int size = v1.Length;
+			if (size == v2.Length) {
+				for (int i = 0; i < size; i++) {
+					if (v1[i] != v2[i]) {
 						return false;
 					}
 				}
@@ -142,12 +142,12 @@ namespace solririx.share {
 			m_log = new Log[SIZE];
 			m_bAcquired = false;
 			m_pRefData = (SYSTEM_INFO.ERROR_LOG*)NativeHeap.new_(248uL);
-			uint num = 0u;
+			uint i = 0u;
 			// Each slot gets its own Log, so every entry exists right after construction.
 			do {
-				m_log[num] = new Log();
-				num += 1u;
-			} while (num < SIZE);
+				m_log[i] = new Log();
+				i += 1u;
+			} while (i < SIZE);
 		}
 
         ~ErrorLog()
@@ -186,10 +186,10 @@ namespace solririx.share {
 		/// different order are unequal.
 		/// </summary>
 		public static unsafe bool isEqual(Log[] v1, Log[] v2) {
-			int num = v1.Length;
-			if (num == v2.Length) {
-				for (int num2 = 0; num2 < num; num2++) {
-					if (v1[num2] != v2[num2]) {
+			int size = v1.Length;
+			if (size == v2.Length) {
+				for (int i = 0; i < size; i++) {
+					if (v1[i] != v2[i]) {
 						return false;
 					}
 				}

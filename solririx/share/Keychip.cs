@@ -18,11 +18,11 @@ namespace solririx.share {
 			m_bAcquired = false;
 			m_pRefData = (SYSTEM_INFO.KEYCHIP*)NativeHeap.new_(144uL);
 			// This loop zeroes the four game ID bytes, which new byte[4] has already set to zero.
-			uint num = 0u;
+			uint i = 0u;
 			do {
-				m_gameId[num] = 0;
-				num += 1u;
-			} while (num < 4u);
+				m_gameId[i] = 0;
+				i += 1u;
+			} while (i < 4u);
 		}
 
         ~Keychip()
@@ -56,10 +56,10 @@ namespace solririx.share {
 		/// empty arrays count as equal.
 		/// </summary>
 		public static unsafe bool isEqual(byte[] v1, byte[] v2) {
-			int num = v1.Length;
-			if (num == v2.Length) {
-				for (int num2 = 0; num2 < num; num2++) {
-					if (v1[num2] != v2[num2]) {
+			int size = v1.Length;
+			if (size == v2.Length) {
+				for (int i = 0; i < size; i++) {
+					if (v1[i] != v2[i]) {
 						return false;
 					}
 				}
