@@ -72,7 +72,7 @@ namespace solririx
       {
         Module1.delete(m_pRefData);
         // Cleared so the field never points at freed memory.
-        m_pRefData = (AM_SYSDATA_TIMESTAMP*)0;
+        m_pRefData = null;
       }
 
       #endregion

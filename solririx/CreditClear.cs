@@ -79,7 +79,7 @@ namespace solririx
         // Only this buffer is freed. Each history entry releases its own in its own Dispose or
         // finalizer.
         Module1.delete(m_pRefData);
-        m_pRefData = (DATA.CREDIT_CLEAR*)0;
+        m_pRefData = null;
       }
 
       #endregion

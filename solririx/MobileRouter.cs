@@ -75,7 +75,7 @@ namespace solririx
       {
         Module1.delete(m_pRefData);
         // Cleared so the field never points at freed memory.
-        m_pRefData = (DATA.MOBILE_ROUTER*)0;
+        m_pRefData = null;
       }
 
       #endregion

@@ -72,7 +72,7 @@ namespace solririx
       private unsafe void Dispose_forFinalize()
       {
         Module1.delete(m_pRefData);
-        m_pRefData = (DATA.SYSTEM_CONFIGURATION.MENU.ITEM*)0;
+        m_pRefData = null;
       }
 
       #endregion
@@ -174,7 +174,7 @@ namespace solririx
         // Only this object's buffer is freed here. Each item in m_item keeps its own buffer and
         // releases it in its own Dispose or finalizer.
         Module1.delete(m_pRefData);
-        m_pRefData = (DATA.SYSTEM_CONFIGURATION*)0;
+        m_pRefData = null;
       }
 
       #endregion

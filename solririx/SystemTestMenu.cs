@@ -87,7 +87,7 @@ namespace solririx
       {
         Module1.delete(m_pRefData);
         // Cleared so the field never points at freed memory.
-        m_pRefData = (DATA.SYSTEM_TEST_MENU*)0;
+        m_pRefData = null;
       }
 
       #endregion

@@ -68,7 +68,7 @@ namespace solririx
       private unsafe void Dispose_forFinalize()
       {
         Module1.delete(m_pRefData);
-        m_pRefData = (DATA.WLAN_ICON*)0;
+        m_pRefData = null;
       }
 
       #endregion

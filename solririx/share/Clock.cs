@@ -13,7 +13,7 @@ namespace solririx.share {
         /// </summary>
         public unsafe Clock(DATA.CLOCK *clock)
         {
-            m_bConfigurable = *(((byte *)(clock)) + 0) != 0;
+            m_bConfigurable = *(byte *)clock != 0;
 
             m_pRefData = (DATA.CLOCK*)Module1.@new(8ul);
         }
@@ -43,7 +43,7 @@ namespace solririx.share {
         /// </summary>
         public unsafe DATA.CLOCK *convert()
         {
-            *(((bool *)(m_pRefData)) + 0) = m_bConfigurable;
+            m_pRefData->bConfigurable = m_bConfigurable;
 
             return m_pRefData;
         }

@@ -79,7 +79,7 @@ namespace solririx.share
         private bool isAssign(byte bit)
         {
             // True when any bit of the mask is set in m_region.
-            return (0x00 != (byte)(m_region & bit)) ? (true) : (false);
+            return 0x00 != (m_region & bit);
         }
         #region ===== Dispose =====
 

@@ -10,7 +10,7 @@ namespace solririx.share {
 		/// must be valid and is not kept.
 		/// </summary>
 		public unsafe Step13(SEQUENCE.STEP13* step13) {
-			m_discNumber = (uint)*(int*)step13;
+			m_discNumber = (uint)step13->discNumber;
 			m_pRefData = (SEQUENCE.STEP13*)NativeHeap.new_(8uL);
 		}
 
@@ -48,7 +48,7 @@ namespace solririx.share {
 		/// becomes invalid once this object is disposed.
 		/// </summary>
 		public unsafe SEQUENCE.STEP13* convert() {
-			*(int*)m_pRefData = (int)m_discNumber;
+			m_pRefData->discNumber = (int)m_discNumber;
 			return m_pRefData;
 		}
 
