@@ -22,7 +22,7 @@ internal struct NativeBlock36
 	/// The lone field is never used, which is why warning 169 is silenced. Being a long, it gives
 	/// the block 8-byte field alignment.
 	/// </summary>
-	private long FixedElementField;
+	private long reserved;
 #pragma warning restore 169
 }
 
@@ -32,7 +32,7 @@ internal struct NativeBlock36
 internal struct NativeBlock39
 {
 #pragma warning disable 169
-	private long FixedElementField;
+	private long reserved;
 #pragma warning restore 169
 }
 
@@ -42,7 +42,7 @@ internal struct NativeBlock39
 internal struct NativeBlock40
 {
 #pragma warning disable 169
-	private long FixedElementField;
+	private long reserved;
 #pragma warning restore 169
 }
 
@@ -52,7 +52,7 @@ internal struct NativeBlock40
 internal struct NativeBlock42
 {
 #pragma warning disable 169
-	private long FixedElementField;
+	private long reserved;
 #pragma warning restore 169
 }
 
@@ -62,7 +62,7 @@ internal struct NativeBlock42
 internal struct NativeBlock44
 {
 #pragma warning disable 169
-	private long FixedElementField;
+	private long reserved;
 #pragma warning restore 169
 }
 
@@ -72,7 +72,7 @@ internal struct NativeBlock44
 internal struct NativeBlock47
 {
 #pragma warning disable 169
-	private long FixedElementField;
+	private long reserved;
 #pragma warning restore 169
 }
 
@@ -84,7 +84,7 @@ internal struct NativeBlock20
 	/// <summary>
 	/// These blocks hold an int field instead, so they get 4-byte field alignment.
 	/// </summary>
-	private int FixedElementField;
+	private int reserved;
 #pragma warning restore 169
 }
 
@@ -93,7 +93,7 @@ internal struct NativeBlock20
 internal struct NativeBlock28
 {
 #pragma warning disable 169
-	private int FixedElementField;
+	private int reserved;
 #pragma warning restore 169
 }
 
@@ -102,6 +102,6 @@ internal struct NativeBlock28
 internal struct NativeBlock12
 {
 #pragma warning disable 169
-	private int FixedElementField;
+	private int reserved;
 #pragma warning restore 169
 }
