@@ -37,7 +37,7 @@ public static class Daemon
         manager.Interval = 50;
         Assert.True(WaitFor(() => manager.DisplayData.m_bAcquired && manager.InputAssignData.m_bAcquired));
         // A press of the test before ends 300 ms after it is seen: let its release pass first.
-        Assert.True(WaitFor(() => manager.UsbIoData.m_now[0].m_systemSwitch == 0 && manager.UsbIoData.m_now[0].m_playerSwitch.All(s => s == 0)));
+        Assert.True(WaitFor(() => manager.UsbIoData.m_now[0] is var now && now.m_systemSwitch == 0 && now.m_playerSwitch.All(s => s == 0)));
         return manager;
     }
 
